@@ -1,0 +1,634 @@
+namespace Zalnetra.Core
+{
+    /// <summary>
+    /// Connects the main form with the wallpaper logic.
+    /// </summary>
+    public class ShellController
+    {
+        /// <summary>
+        /// Window position reported for a minimized form.
+        /// </summary>
+        private const int MinimizedPosition = -32000;
+
+        /// <summary>
+        /// Reference to the main form.
+        /// </summary>
+        private MainForm mainForm;
+
+        /// <summary>
+        /// Reference to the first run form, if one is registered.
+        /// </summary>
+        private FirstRunForm firstRunForm;
+
+        /// <summary>
+        /// Reference to the wallpaper logic.
+        /// </summary>
+        private WallpaperController wallpaperController;
+
+        /// <summary>
+        /// Core Logic Constructor.
+        /// </summary>
+        /// <param name="mainForm">Main Form instance.</param>
+        public ShellController(MainForm mainForm)
+        {
+            this.mainForm = mainForm;
+
+            // The controller receives this instance. mainForm is assigned first so any call the
+            // controller makes back through this class already has a form to reach.
+            wallpaperController = new WallpaperController(this);
+        }
+
+        /// <summary>
+        /// Starts the wallpaper logic.
+        /// </summary>
+        /// <param name="saveFile">The name of the settings file for this application.</param>
+        public void NavigateTo(string saveFile)
+        {
+            wallpaperController.Start(saveFile);
+        }
+
+        /// <summary>
+        /// Registers the first run form.
+        /// </summary>
+        /// <param name="form">The first run form.</param>
+        public void RegisterSink(FirstRunForm form)
+        {
+            this.firstRunForm = form;
+        }
+
+        /// <summary>
+        /// Passes a device to the first run form.
+        /// </summary>
+        /// <param name="device">The device to set.</param>
+        /// <returns>True if a first run form is registered, false OTW.</returns>
+        public bool TrySendCommand(string device)
+        {
+            // With no form registered, or after RegisterSink(null), the device is dropped and
+            // false tells the caller nothing was sent.
+            if (firstRunForm == null)
+                return(false);
+
+            firstRunForm.SetDevice(device);
+            return(true);
+        }
+
+        /// <summary>
+        /// Updates the device and refreshes the display.
+        /// </summary>
+        /// <param name="name">The device name.</param>
+        /// <param name="key">The device key.</param>
+        public void OpenItem(string name, string key)
+        {
+            wallpaperController.UpdateDevice(name, key);
+            // The two-argument OpenItem changes no folder and does not save. The device change
+            // stays in memory until a later save.
+            UpdateDisplay(key);
+        }
+
+        /// <summary>
+        /// Updates the device, stores the given folder, saves the settings and refreshes the display.
+        /// </summary>
+        /// <param name="name">The device name.</param>
+        /// <param name="key">The device key.</param>
+        /// <param name="folder">The folder to store.</param>
+        public void OpenItem(string name, string key, string folder)
+        {
+            // The device is updated first so the folder and the save below apply to the new
+            // selection.
+            wallpaperController.UpdateDevice(name, key);
+            // This is the same setter SaveConfiguration uses for the device folder. It runs before
+            // UpdateDisplay, which reads the device folder back from the store to show it.
+            wallpaperController.GetSettingsStore().jr().d4d17f38f20d20d9().kj(folder);
+            // Saving here writes the device change and the new folder together, so both survive a
+            // restart even if SaveConfiguration never runs.
+            wallpaperController.SaveProgramSettings();
+            UpdateDisplay(key);
+        }
+
+        /// <summary>
+        /// Retrieves the names of the devices.
+        /// </summary>
+        /// <returns>Array of device names.</returns>
+        public string[] GetRecentItems()
+        {
+            // These are the names the controller reports, while ListEntries returns catalog keys.
+            // The two arrays are not expected to line up.
+            return(wallpaperController.GetDeviceNames());
+        }
+
+        /// <summary>
+        /// Retrieves all of the known device keys.
+        /// </summary>
+        /// <returns>Array of device keys.</returns>
+        public string[] ListEntries()
+        {
+            return(DeviceCatalog.GetAllKeys());
+        }
+
+        /// <summary>
+        /// Gets the key of a device name.
+        /// </summary>
+        public string NormalizePath(string name)
+        {
+            return(DeviceCatalog.GetKeyFromName(name));
+        }
+
+        /// <summary>
+        /// Gets the name of a device key.
+        /// </summary>
+        public string ExtractTitle(string key)
+        {
+            return(DeviceCatalog.GetNameFromKey(key));
+        }
+
+        /// <summary>
+        /// Gets the lower case key of a device name.
+        /// </summary>
+        public string ResolveLocation(string name)
+        {
+            return(DeviceCatalog.GetLowerKeyFromName(name));
+        }
+
+        /// <summary>
+        /// Gets the lower case key of a device key.
+        /// </summary>
+        public string FormatSize(string key)
+        {
+            return(DeviceCatalog.GetLowerKeyFromKey(key));
+        }
+
+        /// <summary>
+        /// Gets the wallpaper title of a device key.
+        /// </summary>
+        public string EscapeText(string key)
+        {
+            return(DeviceCatalog.GetWallpaperTitle(key));
+        }
+
+        /// <summary>
+        /// Returns whether or not a device key is known.
+        /// </summary>
+        public bool IsValidName(string key)
+        {
+            return(DeviceCatalog.IsKnownKey(key));
+        }
+
+        /// <summary>
+        /// Gets the supported resolutions of a device.
+        /// </summary>
+        public string[] SplitList(string name)
+        {
+            return(DeviceCatalog.GetSupportedResolutions(name));
+        }
+
+        /// <summary>
+        /// Gets the video width of a device.
+        /// </summary>
+        public int CompareText(string device, string resolution)
+        {
+            return(DeviceCatalog.GetVideoWidth(device, resolution));
+        }
+
+        /// <summary>
+        /// Gets the video height of a device.
+        /// </summary>
+        public int CountMatches(string device, string resolution)
+        {
+            return(DeviceCatalog.GetVideoHeight(device, resolution));
+        }
+
+        /// <summary>
+        /// Starts a download.
+        /// </summary>
+        public void AssignMeta(string source, string target)
+        {
+            wallpaperController.StartDownload(source, target);
+        }
+
+        /// <summary>
+        /// Cancels a download.
+        /// </summary>
+        public void SetIndex(int index)
+        {
+            wallpaperController.CancelDownload(index);
+        }
+
+        /// <summary>
+        /// Removes a download.
+        /// </summary>
+        public void SetPosition(int index)
+        {
+            wallpaperController.RemoveDownload(index);
+        }
+
+        /// <summary>
+        /// Loads the wallpapers from the PC folder.
+        /// </summary>
+        public void SetTitle(string path)
+        {
+            wallpaperController.LoadPrimaryWallpapers(path);
+        }
+
+        /// <summary>
+        /// Loads the wallpapers from the device folder.
+        /// </summary>
+        public void SetArtist(string path)
+        {
+            wallpaperController.LoadSecondaryWallpapers(path);
+        }
+
+        /// <summary>
+        /// Gets the name of a PC wallpaper.
+        /// </summary>
+        public string GetTagValue(int index)
+        {
+            // Across the name, rename and remove calls, false selects the PC list and true selects
+            // the device list. The index refers to that list only.
+            return(wallpaperController.GetWallpaperName(false, index));
+        }
+
+        /// <summary>
+        /// Gets the name of a device wallpaper.
+        /// </summary>
+        public string GetRawTagValue(int index)
+        {
+            return(wallpaperController.GetWallpaperName(true, index));
+        }
+
+        /// <summary>
+        /// Renames a PC wallpaper.
+        /// </summary>
+        public void SetTagValue(string path, int index, string name)
+        {
+            wallpaperController.RenameWallpaper(false, path, index, name);
+        }
+
+        /// <summary>
+        /// Renames a device wallpaper.
+        /// </summary>
+        public void SetRawTagValue(string path, int index, string name)
+        {
+            wallpaperController.RenameWallpaper(true, path, index, name);
+        }
+
+        /// <summary>
+        /// Removes PC wallpapers.
+        /// </summary>
+        public void SetIndices(string path, int[] indices)
+        {
+            wallpaperController.RemoveWallpapers(false, path, indices);
+        }
+
+        /// <summary>
+        /// Removes device wallpapers.
+        /// </summary>
+        public void SetRawIndices(string path, int[] indices)
+        {
+            wallpaperController.RemoveWallpapers(true, path, indices);
+        }
+
+        /// <summary>
+        /// Exports device wallpapers.
+        /// </summary>
+        public void UpdateIndexMapping(string source, string target, int[] indices)
+        {
+            // Both device export methods call the same export. The only difference is the first
+            // argument, which is true here and false in UpdateIndexMappingRaw.
+            wallpaperController.ExportSecondaryWallpapers(true, source, target, indices);
+        }
+
+        /// <summary>
+        /// Exports device wallpapers.
+        /// </summary>
+        public void UpdateIndexMappingRaw(string source, string target, int[] indices)
+        {
+            wallpaperController.ExportSecondaryWallpapers(false, source, target, indices);
+        }
+
+        /// <summary>
+        /// Exports PC wallpapers.
+        /// </summary>
+        public void ReplaceEntries(string source, string target, int[] indices)
+        {
+            // The PC exports follow the same pattern: true here, false in ReplaceEntriesRaw.
+            wallpaperController.ExportPrimaryWallpapers(true, source, target, indices);
+        }
+
+        /// <summary>
+        /// Exports PC wallpapers.
+        /// </summary>
+        public void ReplaceEntriesRaw(string source, string target, int[] indices)
+        {
+            wallpaperController.ExportPrimaryWallpapers(false, source, target, indices);
+        }
+
+        /// <summary>
+        /// Saves the folders, the device and the tray option.
+        /// </summary>
+        /// <param name="device">The device name.</param>
+        /// <param name="outputFolder">The output folder.</param>
+        /// <param name="deviceFolder">The device folder.</param>
+        /// <param name="downloadFolder">The download folder.</param>
+        /// <param name="hideToTray">Whether the form hides to the tray.</param>
+        public void SaveConfiguration(string device, string outputFolder, string deviceFolder, string downloadFolder, bool hideToTray)
+        {
+            // Callers pass the display name, and it becomes a key before UpdateDevice. Passing a
+            // key here would look it up again as if it were a name.
+            device = DeviceCatalog.GetKeyFromName(device);
+
+            Zalnetra.Settings.AppSettings settings = wallpaperController.GetSettingsStore();
+
+            // The three folders are stored as given; no path checks happen before the save.
+            settings.jr().d4d17f38f20d20d9().ki(outputFolder);
+            settings.jr().d4d17f38f20d20d9().kj(deviceFolder);
+            settings.jr().d4d17f38f20d20d9().kk(downloadFolder);
+
+            // The tray option is stored in the same save as the folders and device, so they are
+            // always written together.
+            settings.jq().e8d00f9431d97c7f().kd(hideToTray);
+
+            wallpaperController.UpdateDevice(device);
+
+            wallpaperController.SaveProgramSettings();
+        }
+
+        /// <summary>
+        /// Saves the window placement unless the window is minimized.
+        /// </summary>
+        /// <param name="top">Window top.</param>
+        /// <param name="left">Window left.</param>
+        /// <param name="width">Window width.</param>
+        /// <param name="height">Window height.</param>
+        public void SaveWindowState(int top, int left, int width, int height)
+        {
+            Zalnetra.Settings.AppSettings settings = wallpaperController.GetSettingsStore();
+
+            // Windows reports a top and left of -32000 for a minimized window. Storing those
+            // values would restore the window off screen, so all four values keep their last
+            // placement. Only top is tested, so a window whose top is -32000 for any other reason
+            // is also skipped.
+            if(top != MinimizedPosition)
+            {
+                settings.jq().d3f2abc518299816().jy(top);
+                settings.jq().d3f2abc518299816().jz(left);
+                settings.jq().d3f2abc518299816().ka(width);
+                settings.jq().d3f2abc518299816().kb(height);
+            }
+
+            // Settings are saved even when the placement is skipped, so changes made elsewhere in
+            // the store are still written on a minimized close.
+            wallpaperController.SaveProgramSettings();
+        }
+
+        /// <summary>
+        /// Selects the only device, if there is one.
+        /// </summary>
+        public string GetStatus()
+        {
+            return(wallpaperController.SelectSingleDevice());
+        }
+
+        /// <summary>
+        /// Sets the tray label.
+        /// </summary>
+        public void ShowMessage(string text)
+        {
+            mainForm.SetTrayLabel(text);
+        }
+
+        /// <summary>
+        /// Adds a device name to the main form.
+        /// </summary>
+        public void ShowError(string name)
+        {
+            mainForm.AddDeviceName(name);
+        }
+
+        /// <summary>
+        /// Shows the converter.
+        /// </summary>
+        public void ShowLoading()
+        {
+            mainForm.ShowConverter();
+        }
+
+        /// <summary>
+        /// Enables or disables the main form.
+        /// </summary>
+        public void SetBusy(bool enabled)
+        {
+            mainForm.SetFormEnabled(enabled);
+        }
+
+        /// <summary>
+        /// Selects a device by name and applies the saved settings.
+        /// </summary>
+        /// <param name="name">The device name.</param>
+        public void LoadPlaylist(string name)
+        {
+            // The device is selected before GetSelectedDevice is read below, so LoadStartup gets
+            // the device just chosen.
+            wallpaperController.SelectDeviceByName(name);
+            // ApplySettings turns its argument into a display name with GetNameFromKey, and the
+            // same value is passed here.
+            ApplySettings(name);
+
+            mainForm.LoadStartup(wallpaperController.GetSelectedDevice());
+        }
+
+        /// <summary>
+        /// Adds a download to the main form.
+        /// </summary>
+        public void ShowDownload(Zalnetra.Download.DownloadInfo download)
+        {
+            // AddDownloadItem and UpdateDownloadItem take the download fields in the same order. A
+            // change to one call must be made to the other.
+            mainForm.AddDownloadItem(download.kv(), download.a287af1db4c4e6be(), download.kw(), download.kx(), download.ky(), download.kz(), download.la());
+        }
+
+        /// <summary>
+        /// Updates a download on the main form.
+        /// </summary>
+        public void InsertDownload(int index, Zalnetra.Download.DownloadInfo download)
+        {
+            // The index picks the download row on the form to overwrite. It is not checked here.
+            mainForm.UpdateDownloadItem(index, download.kv(), download.a287af1db4c4e6be(), download.kw(), download.kx(), download.ky(), download.kz(), download.la());
+        }
+
+        /// <summary>
+        /// Appends text to the console.
+        /// </summary>
+        public void ShowNotice(string text)
+        {
+            mainForm.AppendConsole(text);
+        }
+
+        /// <summary>
+        /// Appends a line to the console.
+        /// </summary>
+        public void ShowWarning(string text)
+        {
+            mainForm.AppendConsoleLine(text);
+        }
+
+        /// <summary>
+        /// Appends a bold line to the console.
+        /// </summary>
+        public void ShowStatus(string text)
+        {
+            mainForm.AppendBoldLine(text);
+        }
+
+        /// <summary>
+        /// Appends an error line to the console.
+        /// </summary>
+        public void ShowTitle(string text)
+        {
+            mainForm.AppendErrorLine(text);
+        }
+
+        /// <summary>
+        /// Clears the PC file list.
+        /// </summary>
+        public void ClearView()
+        {
+            mainForm.ClearPcFiles();
+        }
+
+        /// <summary>
+        /// Adds a wallpaper to the PC file list.
+        /// </summary>
+        public void ApplyWallpaper(Zalnetra.Library.Wallpaper.WallpaperItem item)
+        {
+            mainForm.AddPcFile(item.GetDeviceModel(), item.GetFileSize(), item.GetFileDate());
+        }
+
+        /// <summary>
+        /// Clears the device file list.
+        /// </summary>
+        public void RefreshView()
+        {
+            mainForm.ClearDeviceFiles();
+        }
+
+        /// <summary>
+        /// Adds a wallpaper to the device file list.
+        /// </summary>
+        public void AddWallpaper(Zalnetra.Library.Wallpaper.WallpaperItem item)
+        {
+            mainForm.AddDeviceFile(item.GetDeviceModel(), item.GetFileSize(), item.GetFileDate());
+        }
+
+        /// <summary>
+        /// Deletes files.
+        /// </summary>
+        public bool CheckFiles(string[] files)
+        {
+            return(mainForm.DeleteFiles(files));
+        }
+
+        /// <summary>
+        /// Copies files.
+        /// </summary>
+        public bool CompareLists(string[] sources, string[] targets)
+        {
+            return(mainForm.CopyFiles(sources, targets));
+        }
+
+        /// <summary>
+        /// Moves files.
+        /// </summary>
+        public bool MatchLists(string[] sources, string[] targets)
+        {
+            return(mainForm.MoveFiles(sources, targets));
+        }
+
+        /// <summary>
+        /// Shows a message on the main form.
+        /// </summary>
+        public void ShowDetails(string title, string text, string link, string linkText)
+        {
+            mainForm.ShowMessage(title, text, link, linkText);
+        }
+
+        /// <summary>
+        /// Gets the version.
+        /// </summary>
+        public string GetCurrentName()
+        {
+            return(mainForm.GetVersion());
+        }
+
+        /// <summary>
+        /// Gets the key of the selected device.
+        /// </summary>
+        public string GetCurrentPath()
+        {
+            string key = mainForm.GetSelectedDevice();
+
+            // The form returns the display name, and callers of this method receive the key. An
+            // empty or unknown selection goes to the catalog as is.
+            key = DeviceCatalog.GetKeyFromName(key);
+
+            return(key);
+        }
+
+        /// <summary>
+        /// Gets the startup path.
+        /// </summary>
+        public string GetSelectedItem()
+        {
+            return(mainForm.GetStartupPath());
+        }
+
+        /// <summary>
+        /// Retrieves the Main Form
+        /// </summary>
+        /// <returns>MainForm</returns>
+        public MainForm GetMainForm()
+        {
+            return(this.mainForm);
+        }
+
+        /// <summary>
+        /// Applies the saved window placement, folders, device and tray option to the main form.
+        /// </summary>
+        /// <param name="key">The device key.</param>
+        public void ApplySettings(string key)
+        {
+            Zalnetra.Settings.AppSettings settings = wallpaperController.GetSettingsStore();
+            // One name drives both SelectDevice and SelectEditorDevice below, so the two selectors
+            // always show the same device after settings are applied.
+            string name = DeviceCatalog.GetNameFromKey(key);
+
+            mainForm.SetWindowTop(settings.jq().d3f2abc518299816().b7d0e9bb34b9544d());
+            mainForm.SetWindowLeft(settings.jq().d3f2abc518299816().jw());
+            mainForm.SetWindowWidth(settings.jq().d3f2abc518299816().d9c64e2356ea923f());
+            mainForm.SetWindowHeight(settings.jq().d3f2abc518299816().jx());
+            mainForm.SelectDevice(name);
+            // The output folder value goes to both SetOutputDir and SetOutputFolder, so the two
+            // stay equal after loading.
+            mainForm.SetOutputDir(settings.jr().d4d17f38f20d20d9().kg());
+            mainForm.SetDeviceDir(settings.jr().d4d17f38f20d20d9().c8da957dce60e82c());
+            mainForm.SetDownloadDir(settings.jr().d4d17f38f20d20d9().kh());
+            mainForm.SetOutputFolder(settings.jr().d4d17f38f20d20d9().kg());
+            mainForm.SelectEditorDevice(name);
+            mainForm.SetHideToTray(settings.jq().e8d00f9431d97c7f().ce0d50682e9f386c());
+        }
+
+        /// <summary>
+        /// Selects the device on the main form and navigates to the start page.
+        /// </summary>
+        /// <param name="key">The device key.</param>
+        public void UpdateDisplay(string key)
+        {
+            string name = DeviceCatalog.GetNameFromKey(key);
+
+            mainForm.SelectDevice(name);
+            // The folder is read from the store rather than passed in. Whatever was stored last,
+            // such as by the three-argument OpenItem, is what appears.
+            mainForm.SetDeviceDir(wallpaperController.GetSettingsStore().jr().d4d17f38f20d20d9().c8da957dce60e82c());
+            mainForm.NavigateStart();
+        }
+    }
+}

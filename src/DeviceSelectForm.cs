@@ -1,0 +1,58 @@
+using System;
+using System.Windows.Forms;
+
+using Zalnetra.Core;
+
+namespace Zalnetra
+{
+    public partial class DeviceSelectForm : Form
+    {
+        /// <summary>
+        /// Set only by the constructor that takes a controller. The parameterless constructor
+        /// leaves it null, so clicking Select would throw.
+        /// </summary>
+        private ShellController ZalnetraGUI;
+
+        public DeviceSelectForm()
+        {
+            InitializeComponent();
+        }
+
+        public DeviceSelectForm(ShellController zalnetraGUI)
+        {
+            InitializeComponent();
+
+            this.ZalnetraGUI = zalnetraGUI;
+
+            // Items are added in the order GetRecentItems returns them. With none, setting
+            // SelectedIndex to 0 below throws ArgumentOutOfRangeException.
+            loadDeviceNames(this.ZalnetraGUI.GetRecentItems());
+
+            // select first device
+            cmbDevice.SelectedIndex = 0;
+        }
+
+        private void cmdDevice_Click(object sender, EventArgs e)
+        {
+            // The combo is a DropDownList, so Text is always one of the listed titles.
+            string arg = this.ZalnetraGUI.NormalizePath(cmbDevice.Text);
+
+            // Marked busy before the playlist loads, then the dialog closes.
+            this.ZalnetraGUI.SetBusy(true);
+            this.ZalnetraGUI.LoadPlaylist(arg);
+
+            this.Close();
+        }
+
+        private void loadDeviceNames(string[] arg)
+        {
+            string name;
+            foreach (string item in arg)
+            {
+                name = this.ZalnetraGUI.ExtractTitle(item);
+
+                cmbDevice.Items.Add( (object)name );
+            }
+        }
+    }
+}

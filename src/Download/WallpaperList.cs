@@ -1,0 +1,68 @@
+using System;
+
+
+
+using Zalnetra.ShellProcess;
+using System.Windows.Forms;
+
+using System.Collections;
+
+namespace Zalnetra.Download 
+{
+    /// <summary>
+    /// Ordered list of DownloadInfo items. Positions shift down after RemoveAt, so an index from
+    /// IndexOf holds only until the next removal.
+    /// </summary>
+    class WallpaperList
+    {
+        ArrayList items;
+        public WallpaperList()
+        {
+            items = new ArrayList();
+        }
+        public Boolean IsEmpty()
+        {
+            if (items.Count > 0)
+            {
+                return false; //not empty;
+            }
+            else
+            {
+                return true; //empty!
+            }
+
+        }
+        public DownloadInfo GetAt(int pos)
+        {
+
+            return (DownloadInfo)items[pos];
+
+        }
+        public int IndexOf(DownloadInfo p)
+        {
+            int index;
+            for (index = 0; index < items.Count; index++)
+            {
+                DownloadInfo item;
+                item = (DownloadInfo)items[index];
+                // Matching is decided by lh on the probe, not by reference. The first match wins,
+                // and -1 means none matched.
+                if (p.lh(item))
+                {
+                    return index;
+                }
+            }
+            return -1;
+        }
+        public DownloadInfo Add(String first, String second, String third)
+        {
+            DownloadInfo item = new DownloadInfo(first, second, third);
+            items.Add(item);
+            return item;
+        }
+        public void RemoveAt(int pos)
+        {
+            items.RemoveAt(pos);
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+
+
+namespace Zalnetra.Library.Wallpaper 
+{
+    public class WallpaperItem 
+    {
+        private string filePath;
+        private string deviceModel;
+        private string fileSize;
+        private string fileDate;
+        /// <summary>
+        /// The device model is derived from the path only here. SetFilePath does not recompute it,
+        /// so call SetDeviceModel as well when the path changes. Size and date are stored as given.
+        /// </summary>
+        public WallpaperItem(string path,string size,string date)
+        {
+            filePath = path;
+            deviceModel = Zalnetra.ShellProcess.FileSystemHelper.a5fca7b85ce34780(path);
+            fileSize = size;
+            fileDate = date;
+        }
+        public string GetFilePath()
+        {
+            return filePath;
+        }
+        public string GetDeviceModel()
+        {
+            return deviceModel;
+        }
+        public string GetFileSize()
+        {
+            return fileSize;
+        }
+        public string GetFileDate()
+        {
+            return fileDate;
+        }
+
+        public void SetFilePath(String pNew)
+        {
+            filePath = pNew;
+        }
+
+        public void SetDeviceModel(String pNew)
+        {
+            deviceModel = pNew;
+        }
+
+        public void SetFileSize(String pNew)
+        {
+            fileSize = pNew;
+        }
+
+        public void SetFileDate(String pNew)
+        {
+            fileDate = pNew;
+        }
+    }
+}
