@@ -2100,6 +2100,7 @@ namespace Zalnetra
         /// The home page controls the form through its document title. "Redirect:" (9 characters)
         /// navigates inside the browser. "RedirectEx:" (11 characters) opens an external browser.
         /// The two prefixes never both match, because they differ at the ninth character.
+        /// "Download:" (9 characters) downloads the address into the download folder.
         /// </summary>
         private void webHome_DocumentTitleChanged(object sender, EventArgs e)
         {
@@ -2124,6 +2125,13 @@ namespace Zalnetra
                 String addr = webHome.DocumentTitle.Substring(9);
 
                 webHome.Navigate(addr);
+            }
+
+            if (webHome.DocumentTitle.StartsWith("Download:"))
+            {
+                String addr = webHome.DocumentTitle.Substring(9);
+
+                mainconv.AssignMeta(addr, addr.Substring(addr.LastIndexOf('/') + 1));
             }
 
             if (webHome.DocumentTitle.StartsWith("RedirectEx:"))

@@ -98,7 +98,7 @@ namespace Zalnetra.Core
             wallpaperController.UpdateDevice(name, key);
             // This is the same setter SaveConfiguration uses for the device folder. It runs before
             // UpdateDisplay, which reads the device folder back from the store to show it.
-            wallpaperController.GetSettingsStore().jr().d4d17f38f20d20d9().kj(folder);
+            wallpaperController.GetSettingsStore().getMaker().getDefaults().setDeviceFolder(folder);
             // Saving here writes the device change and the new folder together, so both survive a
             // restart even if SaveConfiguration never runs.
             wallpaperController.SaveProgramSettings();
@@ -339,13 +339,13 @@ namespace Zalnetra.Core
             Zalnetra.Settings.AppSettings settings = wallpaperController.GetSettingsStore();
 
             // The three folders are stored as given; no path checks happen before the save.
-            settings.jr().d4d17f38f20d20d9().ki(outputFolder);
-            settings.jr().d4d17f38f20d20d9().kj(deviceFolder);
-            settings.jr().d4d17f38f20d20d9().kk(downloadFolder);
+            settings.getMaker().getDefaults().setOutputFolder(outputFolder);
+            settings.getMaker().getDefaults().setDeviceFolder(deviceFolder);
+            settings.getMaker().getDefaults().setDownloadFolder(downloadFolder);
 
             // The tray option is stored in the same save as the folders and device, so they are
             // always written together.
-            settings.jq().e8d00f9431d97c7f().kd(hideToTray);
+            settings.getUserInterface().getGeneral().setHideToSystemTray(hideToTray);
 
             wallpaperController.UpdateDevice(device);
 
@@ -369,10 +369,10 @@ namespace Zalnetra.Core
             // is also skipped.
             if(top != MinimizedPosition)
             {
-                settings.jq().d3f2abc518299816().jy(top);
-                settings.jq().d3f2abc518299816().jz(left);
-                settings.jq().d3f2abc518299816().ka(width);
-                settings.jq().d3f2abc518299816().kb(height);
+                settings.getUserInterface().getWindowState().setTop(top);
+                settings.getUserInterface().getWindowState().setLeft(left);
+                settings.getUserInterface().getWindowState().setWidth(width);
+                settings.getUserInterface().getWindowState().setHeight(height);
             }
 
             // Settings are saved even when the placement is skipped, so changes made elsewhere in
@@ -443,7 +443,7 @@ namespace Zalnetra.Core
         {
             // AddDownloadItem and UpdateDownloadItem take the download fields in the same order. A
             // change to one call must be made to the other.
-            mainForm.AddDownloadItem(download.kv(), download.a287af1db4c4e6be(), download.kw(), download.kx(), download.ky(), download.kz(), download.la());
+            mainForm.AddDownloadItem(download.GetName(), download.GetSize(), download.GetDownloaded(), download.GetProgress(), download.GetDone(), download.GetSpeed(), download.GetEta());
         }
 
         /// <summary>
@@ -452,7 +452,7 @@ namespace Zalnetra.Core
         public void InsertDownload(int index, Zalnetra.Download.DownloadInfo download)
         {
             // The index picks the download row on the form to overwrite. It is not checked here.
-            mainForm.UpdateDownloadItem(index, download.kv(), download.a287af1db4c4e6be(), download.kw(), download.kx(), download.ky(), download.kz(), download.la());
+            mainForm.UpdateDownloadItem(index, download.GetName(), download.GetSize(), download.GetDownloaded(), download.GetProgress(), download.GetDone(), download.GetSpeed(), download.GetEta());
         }
 
         /// <summary>
@@ -601,19 +601,19 @@ namespace Zalnetra.Core
             // always show the same device after settings are applied.
             string name = DeviceCatalog.GetNameFromKey(key);
 
-            mainForm.SetWindowTop(settings.jq().d3f2abc518299816().b7d0e9bb34b9544d());
-            mainForm.SetWindowLeft(settings.jq().d3f2abc518299816().jw());
-            mainForm.SetWindowWidth(settings.jq().d3f2abc518299816().d9c64e2356ea923f());
-            mainForm.SetWindowHeight(settings.jq().d3f2abc518299816().jx());
+            mainForm.SetWindowTop(settings.getUserInterface().getWindowState().getTop());
+            mainForm.SetWindowLeft(settings.getUserInterface().getWindowState().getLeft());
+            mainForm.SetWindowWidth(settings.getUserInterface().getWindowState().getWidth());
+            mainForm.SetWindowHeight(settings.getUserInterface().getWindowState().getHeight());
             mainForm.SelectDevice(name);
             // The output folder value goes to both SetOutputDir and SetOutputFolder, so the two
             // stay equal after loading.
-            mainForm.SetOutputDir(settings.jr().d4d17f38f20d20d9().kg());
-            mainForm.SetDeviceDir(settings.jr().d4d17f38f20d20d9().c8da957dce60e82c());
-            mainForm.SetDownloadDir(settings.jr().d4d17f38f20d20d9().kh());
-            mainForm.SetOutputFolder(settings.jr().d4d17f38f20d20d9().kg());
+            mainForm.SetOutputDir(settings.getMaker().getDefaults().getOutputFolder());
+            mainForm.SetDeviceDir(settings.getMaker().getDefaults().getDeviceFolder());
+            mainForm.SetDownloadDir(settings.getMaker().getDefaults().getDownloadFolder());
+            mainForm.SetOutputFolder(settings.getMaker().getDefaults().getOutputFolder());
             mainForm.SelectEditorDevice(name);
-            mainForm.SetHideToTray(settings.jq().e8d00f9431d97c7f().ce0d50682e9f386c());
+            mainForm.SetHideToTray(settings.getUserInterface().getGeneral().getHideToSystemTray());
         }
 
         /// <summary>
@@ -627,7 +627,7 @@ namespace Zalnetra.Core
             mainForm.SelectDevice(name);
             // The folder is read from the store rather than passed in. Whatever was stored last,
             // such as by the three-argument OpenItem, is what appears.
-            mainForm.SetDeviceDir(wallpaperController.GetSettingsStore().jr().d4d17f38f20d20d9().c8da957dce60e82c());
+            mainForm.SetDeviceDir(wallpaperController.GetSettingsStore().getMaker().getDefaults().getDeviceFolder());
             mainForm.NavigateStart();
         }
     }

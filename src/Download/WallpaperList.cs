@@ -45,9 +45,9 @@ namespace Zalnetra.Download
             {
                 DownloadInfo item;
                 item = (DownloadInfo)items[index];
-                // Matching is decided by lh on the probe, not by reference. The first match wins,
+                // Matching is decided by IsSameDownload on the probe, not by reference. The first match wins,
                 // and -1 means none matched.
-                if (p.lh(item))
+                if (p.IsSameDownload(item))
                 {
                     return index;
                 }

@@ -16,7 +16,7 @@ namespace Zalnetra.Library.Wallpaper
         public WallpaperItem(string path,string size,string date)
         {
             filePath = path;
-            deviceModel = Zalnetra.ShellProcess.FileSystemHelper.a5fca7b85ce34780(path);
+            deviceModel = Zalnetra.ShellProcess.FileSystemHelper.GetFileNameWithoutExtension(path);
             fileSize = size;
             fileDate = date;
         }

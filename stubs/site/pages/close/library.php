@@ -1,0 +1,5 @@
+<html>
+<head><title>Close:OpenLibrary</title></head>
+<body>
+</body>
+</html>

@@ -1,0 +1,5 @@
+<html>
+<head><title>Close:MakeWallpaper</title></head>
+<body>
+</body>
+</html>

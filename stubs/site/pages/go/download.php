@@ -1,0 +1,5 @@
+<html>
+<head><title>Download:http://www.wallpaper-portal.example/software/wallpapermaker2/files/sample.jpg</title></head>
+<body>
+</body>
+</html>

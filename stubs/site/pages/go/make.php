@@ -1,0 +1,5 @@
+<html>
+<head><title>Go:MakeWallpaper</title></head>
+<body>
+</body>
+</html>
