@@ -50,11 +50,8 @@ namespace Zalnetra.Download.Web
                     Stopwatch clock = Stopwatch.StartNew();
                     int read;
 
-                    while ((read = input.Read(buffer, 0, buffer.Length)) > 0)
+                    while (info.GetProgress() != Cancelled && (read = input.Read(buffer, 0, buffer.Length)) > 0)
                     {
-                        // A cancel stops the transfer; the status is left as the user set it.
-                        if (info.GetProgress() == Cancelled) return;
-
                         output.Write(buffer, 0, read);
                         received += read;
 
@@ -63,9 +60,9 @@ namespace Zalnetra.Download.Web
                     }
                 }
 
-                if (info.GetProgress() == Cancelled) return;
-
-                info.SetComplete(received);
+                // A cancel stops the transfer. The row is shown once more either way, since an
+                // update sent before the cancel may have overwritten its status.
+                if (info.GetProgress() != Cancelled) info.SetComplete(received);
                 controller.AddDownloadToView(info);
             }
             catch (Exception error)
