@@ -93,20 +93,11 @@ namespace Zalnetra.Tests
 
             form = Start();
             Assert.Equal(new[] { 40, 30, 900, 650 }, new[] { form.Left, form.Top, form.Width, form.Height });
-        }
 
-        [Fact]
-        public void AMinimizedCloseKeepsTheLastPlacement()
-        {
-            MainForm form = Start();
-            form.SetBounds(40, 30, 900, 650);
-            Application.DoEvents();
-            CloseWindow(form);
-            form = Start();
+            // A minimized window is reported at -32000: its close keeps the last placement.
             form.SetBounds(-32000, -32000, 160, 28);
             Application.DoEvents();
             CloseWindow(form);
-
             form = Start();
             Assert.Equal(new[] { 40, 30, 900, 650 }, new[] { form.Left, form.Top, form.Width, form.Height });
         }
