@@ -72,7 +72,7 @@ namespace Zalnetra.Tests
 
             row.Selected = true;
             Click("cmdDCancel");
-            Pump(600);
+            Pump(1000);
             long length = new FileInfo(file).Length;
             Pump(1000);
 
