@@ -45,8 +45,8 @@ namespace Zalnetra.Download
             {
                 DownloadInfo item;
                 item = (DownloadInfo)items[index];
-                // Matching is decided by IsSameDownload on the probe, not by reference. The first match wins,
-                // and -1 means none matched.
+                // Matching is decided by IsSameDownload on the probe, not by reference. The first
+                // match wins, and -1 means none matched.
                 if (p.IsSameDownload(item))
                 {
                     return index;
