@@ -1919,6 +1919,10 @@ namespace Zalnetra
         /// Startup argument with its first character removed; empty when no argument is given.
         /// </summary>
         private string filePass;
+        /// <summary>
+        /// Set once the form has been shown; see DisableWhileOpen.
+        /// </summary>
+        private bool shown;
         #endregion
 
         #region Custom
@@ -3062,7 +3066,7 @@ namespace Zalnetra
             FirstRunForm converterForm = new FirstRunForm(mainconv);
             mainconv.RegisterSink(converterForm);
             converterForm.Show();
-            this.Enabled = false;
+            this.DisableWhileOpen(converterForm);
         }
 
         public void SetFormEnabled(bool enabled)
@@ -3074,7 +3078,23 @@ namespace Zalnetra
         {
             DeviceSelectForm setupForm = new DeviceSelectForm(mainconv);
             setupForm.Show();
-            this.Enabled = false;
+            this.DisableWhileOpen(setupForm);
+        }
+
+        /// <summary>
+        /// Under Mono a form disabled before it is first shown takes no clicks after it is enabled
+        /// again, so until then the form is disabled once shown, if the dialog is still open.
+        /// </summary>
+        private void DisableWhileOpen(Form dialog)
+        {
+            if (this.shown) this.Enabled = false;
+            else this.Shown += delegate { if (dialog.Visible) this.Enabled = false; };
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            this.shown = true;
+            base.OnShown(e);
         }
 
         private void OpenConverterToolStripMenuItem_Click(object sender,

@@ -72,8 +72,13 @@ namespace Zalnetra.Tests
         protected static MainForm Start(params string[] args)
         {
             MainForm form = new MainForm(args);
+            // Under Mono a window disabled before it is first shown takes no clicks once enabled
+            // again, so a dialog opened at start disables it only after this.
+            bool enabledWhenShown = false;
+            form.Load += delegate { enabledWhenShown = form.Enabled; };
             form.Show();
             Pump(200);
+            Assert.True(enabledWhenShown, "the main window was disabled before it was shown");
             return form;
         }
 
