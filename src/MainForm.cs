@@ -3310,7 +3310,8 @@ namespace Zalnetra
 
             // Save JPEG
 
-            objGraphic.Save(destfile, System.Drawing.Imaging.ImageFormat.Jpeg);
+            using (System.IO.FileStream fs = System.IO.File.Create(destfile))
+                objGraphic.Save(fs, System.Drawing.Imaging.ImageFormat.Jpeg);
             // Only the resized copy is disposed; the image in picE1Editor stays in use.
             objGraphic.Dispose();
         }
@@ -3438,7 +3439,8 @@ namespace Zalnetra
 
                 objGraphic = backBitmap;
 
-                objGraphic.Save(destfile, System.Drawing.Imaging.ImageFormat.Jpeg);
+                using (System.IO.FileStream fs = System.IO.File.Create(destfile))
+                    objGraphic.Save(fs, System.Drawing.Imaging.ImageFormat.Jpeg);
                 objGraphic.Dispose();
             }
             else
@@ -3448,7 +3450,8 @@ namespace Zalnetra
 
                 objGraphic = croppedGraphic;
 
-                objGraphic.Save(destfile, System.Drawing.Imaging.ImageFormat.Jpeg);
+                using (System.IO.FileStream fs = System.IO.File.Create(destfile))
+                    objGraphic.Save(fs, System.Drawing.Imaging.ImageFormat.Jpeg);
                 objGraphic.Dispose();
             }
         }

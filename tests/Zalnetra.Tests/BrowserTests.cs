@@ -93,7 +93,8 @@ namespace Zalnetra.Tests
             Browser(form, "webHome");
             MenuItem(form, "tsbEditor").PerformClick();
             Get<PictureBox>(form, "picE1Editor").Image = new Bitmap(800, 600);
-            Get<TextBox>(form, "txtE1OOFolder").Text = Scratch;
+            // Given with a backslash, as the default output folder is.
+            Get<TextBox>(form, "txtE1OOFolder").Text = Home + "\\scratch";
             Get<TextBox>(form, "txtE1OOFilename").Text = "saved";
             Get<Button>(form, "cmdE1Save").PerformClick();
 
