@@ -2348,6 +2348,8 @@ namespace Zalnetra
             // AutoSize is switched on briefly so the box takes the image's native size. Zoom mode
             // then scales the image to the new box size: 800x600 at 25% gives 200x150.
             picE1Editor.SizeMode = PictureBoxSizeMode.AutoSize;
+            // Mono applies AutoSize to a hidden box only at its next layout.
+            picE1Editor.Size = picE1Editor.PreferredSize;
 
             Size tempSize = picE1Editor.Size;
 
@@ -2441,6 +2443,8 @@ namespace Zalnetra
             picE2Preview.Location = new Point(0, 0);
 
             picE2Preview.SizeMode = PictureBoxSizeMode.AutoSize;
+            // Mono applies AutoSize to a hidden box only at its next layout.
+            picE2Preview.Size = picE2Preview.PreferredSize;
 
             Point locpos = new Point();
 
@@ -3179,6 +3183,8 @@ namespace Zalnetra
             picE1Editor.Visible = false;
             picE1Editor.Location = new Point(0, 0);
             picE1Editor.SizeMode = PictureBoxSizeMode.AutoSize;
+            // Mono applies AutoSize to a hidden box only at its next layout.
+            picE1Editor.Size = picE1Editor.PreferredSize;
 
             this.CenterPictureBox();
 
