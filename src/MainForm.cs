@@ -528,6 +528,7 @@ namespace Zalnetra
             this.picE1Editor.TabIndex = 0;
             this.picE1Editor.TabStop = false;
             this.picE1Editor.Click += new System.EventHandler(this.PictureBox1_Click);
+            this.picE1Editor.Paint += new System.Windows.Forms.PaintEventHandler(this.PictureBox_Paint);
             // 
             // pnlE1Menu
             // 
@@ -925,6 +926,7 @@ namespace Zalnetra
             this.picE2Preview.Size = new System.Drawing.Size(100, 50);
             this.picE2Preview.TabIndex = 0;
             this.picE2Preview.TabStop = false;
+            this.picE2Preview.Paint += new System.Windows.Forms.PaintEventHandler(this.PictureBox_Paint);
             // 
             // lblE2Preview
             // 
@@ -2234,6 +2236,15 @@ namespace Zalnetra
             lblE1BoxBottom.Visible = true;
             lblE1BoxLeft.Visible = true;
             lblE1BoxRight.Visible = true;
+        }
+
+        /// <summary>
+        /// Mono 6.8 copies a double-buffered control to the screen without flushing what was drawn
+        /// into it, which leaves a 24-bit image (a JPEG) drawn at its own size unseen.
+        /// </summary>
+        private void PictureBox_Paint(object sender, PaintEventArgs e)
+        {
+            e.Graphics.Flush();
         }
 
         private void CheckBox1_CheckedChanged(object sender, EventArgs e)
