@@ -26,8 +26,16 @@ namespace Zalnetra.Tests
 
             Assert.Equal("tabEditorPreview", tabs.SelectedTab.Name);
             Panel canvas = Get<Panel>(form, "pnlE2Canvas");
-            Assert.Equal(new Rectangle(Math.Max(0, canvas.Width / 2 - 160), Math.Max(0, canvas.Height / 2 - 240), 320, 480),
-                Get<PictureBox>(form, "picE2Preview").Bounds);
+            PictureBox shown = Get<PictureBox>(form, "picE2Preview");
+            Assert.Equal(new Rectangle(Math.Max(0, canvas.Width / 2 - 160), Math.Max(0, canvas.Height / 2 - 240), 320, 480), shown.Bounds);
+            // The preview, a JPEG, is on the screen.
+            Pump(200);
+            using (Bitmap screen = new Bitmap(1, 1))
+            {
+                using (Graphics graphics = Graphics.FromImage(screen))
+                    graphics.CopyFromScreen(shown.PointToScreen(new Point((left + right) / 2, (top + bottom) / 2)), Point.Empty, new Size(1, 1));
+                AssertColor(Color.Blue, screen.GetPixel(0, 0));
+            }
             using (Bitmap preview = new Bitmap(Path.Combine(Scratch, "preview.jpg")))
             {
                 Assert.Equal(new Size(320, 480), preview.Size);
