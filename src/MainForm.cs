@@ -3116,21 +3116,24 @@ namespace Zalnetra
             EventArgs e)
         {
             trayIcon.Visible = false;
-            this.Show();
             this.WindowState = FormWindowState.Normal;
+            this.Show();
         }
 
         private void TrayIcon_MouseDoubleClick(object sender,
             MouseEventArgs e)
         {
             trayIcon.Visible = false;
-            this.Show();
             this.WindowState = FormWindowState.Normal;
+            this.Show();
         }
 
         private void ExitToolStripMenuItem_Click(object sender,
             EventArgs e)
         {
+            // Under Mono a tray icon left shown is removed by its finalizer after the message loop
+            // has ended, which hangs the program's exit.
+            trayIcon.Visible = false;
             this.Close();
         }
         #endregion
