@@ -3116,16 +3116,18 @@ namespace Zalnetra
             EventArgs e)
         {
             trayIcon.Visible = false;
-            this.WindowState = FormWindowState.Normal;
+            // Under Mono, showing the window while it is still minimised raises Resize, whose
+            // handler would hide it again.
+            this.Resize -= new System.EventHandler(this.MainForm_Resize);
             this.Show();
+            this.WindowState = FormWindowState.Normal;
+            this.Resize += new System.EventHandler(this.MainForm_Resize);
         }
 
         private void TrayIcon_MouseDoubleClick(object sender,
             MouseEventArgs e)
         {
-            trayIcon.Visible = false;
-            this.WindowState = FormWindowState.Normal;
-            this.Show();
+            this.OpenConverterToolStripMenuItem_Click(sender, e);
         }
 
         private void ExitToolStripMenuItem_Click(object sender,
