@@ -569,9 +569,8 @@ namespace Zalnetra.Core
                     // create a new config
                     DeviceEntry newDevice = new DeviceEntry( selectedDevice , deviceArg );
 
-                    // The new entry is keyed by its name. Hashtable.Add throws ArgumentException
-                    // if that key already exists, and ArgumentNullException if the name is null.
-                    deviceList.Add(newDevice.GetName(), newDevice);
+                    // Keyed by id, as loadDeviceList keys the entries read from Device.xml.
+                    deviceList.Add(newDevice.GetId(), newDevice);
 
                     save = true;
                 }

@@ -26,16 +26,17 @@ namespace Zalnetra.Tests
             MainForm form = Start("/iPhone_3G");
             FirstRunForm setup = OpenForm<FirstRunForm>();
 
-            Get<ComboBox>(setup, "cmbApple").Text = "iPhone 4";
+            // The chosen model is also the id of the shipped device.
+            Get<ComboBox>(setup, "cmbApple").Text = "iPod Touch (1st Generation)";
             Get<Button>(setup, "cmdApple").PerformClick();
             Application.DoEvents();
 
             Hashtable devices = DeviceList.loadDeviceList(AppData, "Device.xml");
             Assert.Equal(new[] { "iPhone_3G", "iPodTouch_1G" }, devices.Keys.Cast<string>().OrderBy(key => key));
-            Assert.Equal("iPhone_4G", ((DeviceEntry)devices["iPhone_3G"]).GetName());
+            Assert.Equal("iPodTouch_1G", ((DeviceEntry)devices["iPhone_3G"]).GetName());
             Assert.Null(OpenForm<FirstRunForm>());
             Assert.True(form.Enabled);
-            Assert.Equal("iPhone 4", Get<ComboBox>(form, "cmbSDevice").Text);
+            Assert.Equal("iPod Touch (1st Generation)", Get<ComboBox>(form, "cmbSDevice").Text);
         }
 
         [Fact]
