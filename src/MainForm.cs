@@ -2349,7 +2349,8 @@ namespace Zalnetra
             // Changing the zoom only resizes the picture box; the bitmap itself is rescaled at
             // save or preview time from the same zoom text.
             double zoomint =
-                Double.Parse(cmbE1IOZoom.Text.Substring(0, cmbE1IOZoom.Text.Length - 1));
+                Double.Parse(cmbE1IOZoom.Text.Substring(0, cmbE1IOZoom.Text.Length - 1),
+                System.Globalization.CultureInfo.InvariantCulture);
             double zoomdleft = zoomint / 100;
 
             // The box is hidden while it is resized and moved, so the intermediate size is not
@@ -3355,7 +3356,8 @@ namespace Zalnetra
             // Get Zoom Value
 
             double zoomint =
-                Double.Parse(cmbE1IOZoom.Text.Substring(0, cmbE1IOZoom.Text.Length - 1));
+                Double.Parse(cmbE1IOZoom.Text.Substring(0, cmbE1IOZoom.Text.Length - 1),
+                System.Globalization.CultureInfo.InvariantCulture);
             // The zoom text loses its trailing '%' before parsing: "12.5%" gives 12.5, which
             // becomes a factor of 0.125.
             double zoomdleft = zoomint / 100;

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -71,6 +73,19 @@ namespace Zalnetra.Tests
             AssertPreview(form, 85, 235, 15, 465);
             Get<Button>(form, "cmdE1IOZoomIn").PerformClick();
             AssertPreview(form, 10, 310, 0, 480);
+
+            // "12.5%" is 12.5 where the decimal mark is a comma too: 37x112 in the middle.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Get<ComboBox>(form, "cmbE1IOZoom").SelectedIndex = 0;
+                AssertPreview(form, 141, 178, 184, 296);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
