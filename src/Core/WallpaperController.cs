@@ -125,11 +125,14 @@ namespace Zalnetra.Core
             {
                 // Reached only when the download folder is empty. Download and output folders are
                 // both reset and saved, and DeviceFolder is left unchanged. For example, Documents
-                // at D:\Docs gives D:\Docs\Brightleaf Labs\Downloads.
+                // at D:\Docs gives D:\Docs\Brightleaf Labs\Downloads. The output folder is created,
+                // parent first as in createConfig, since the Editor saves into it.
                 string myDocPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
                 settingStore.getMaker().getDefaults().setDownloadFolder(myDocPath + "\\Brightleaf Labs\\Downloads");
                 settingStore.getMaker().getDefaults().setOutputFolder(myDocPath + "\\Brightleaf Labs\\Wallpaper");
+                FileSystemHelper.CreateDirectory(myDocPath + "\\Brightleaf Labs");
+                FileSystemHelper.CreateDirectory(myDocPath + "\\Brightleaf Labs\\Wallpaper");
 
                 SaveProgramSettings();
             }

@@ -93,12 +93,11 @@ namespace Zalnetra.Tests
             Browser(form, "webHome");
             MenuItem(form, "tsbEditor").PerformClick();
             Get<PictureBox>(form, "picE1Editor").Image = new Bitmap(800, 600);
-            // Given with a backslash, as the default output folder is.
-            Get<TextBox>(form, "txtE1OOFolder").Text = Home + "\\scratch";
+            // Into the default output folder, which is given with a backslash.
             Get<TextBox>(form, "txtE1OOFilename").Text = "saved";
             Get<Button>(form, "cmdE1Save").PerformClick();
 
-            using (Image saved = Image.FromFile(Path.Combine(Scratch, "saved.jpg")))
+            using (Image saved = Image.FromFile(Path.Combine(Home, "Brightleaf Labs", "Wallpaper", "saved.jpg")))
                 Assert.Equal(new Size(320, 480), saved.Size);
             GeckoWebBrowser interstitial = Get<GeckoWebBrowser>(form, "webInterstitial");
             ToolStripItem label = MenuItem(form, "tslInterstitial");

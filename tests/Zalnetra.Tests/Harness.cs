@@ -53,10 +53,19 @@ namespace Zalnetra.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));
             AppData = Path.Combine(Home, ".config", "Brightleaf Labs", "WallpaperMakerApp2", "Settings");
 
-            foreach (KeyValuePair<string, byte[]> file in shippedSettings)
-                File.WriteAllBytes(file.Key, file.Value);
+            RestoreShippedSettings();
 
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+        }
+
+        /// <summary>
+        /// Also after each test, so that the next run reads the shipped settings, not the last
+        /// test's.
+        /// </summary>
+        private static void RestoreShippedSettings()
+        {
+            foreach (KeyValuePair<string, byte[]> file in shippedSettings)
+                File.WriteAllBytes(file.Key, file.Value);
         }
 
         public virtual void Dispose()
@@ -64,6 +73,7 @@ namespace Zalnetra.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Dispose();
             Application.DoEvents();
+            RestoreShippedSettings();
         }
 
         /// <summary>
