@@ -394,7 +394,7 @@ namespace Zalnetra {
         }
 
         private void chkPSPDir_CheckedChanged(object sender, EventArgs e) {
-            this.cmbPSPDir.Enabled = true;
+            this.cmbPSPDir.Enabled = this.chkPSPDir.Checked;
         }
 
         private void cmdApple_Click(object sender, EventArgs e) {
@@ -612,8 +612,8 @@ namespace Zalnetra {
         }
 
         /// <summary>
-        /// Updates the status labels from the scan. The manual-directory checkbox is disabled only
-        /// when a PSP was found.
+        /// Updates the status labels from the scan. The manual-directory checkbox is disabled when
+        /// a PSP was found, and enabled again when a later scan finds none.
         /// </summary>
         private void SearchForPsp() {
             if ((this.FindPsp() == true)) {
@@ -626,6 +626,7 @@ namespace Zalnetra {
                 this.lblPSPDirSearching.Visible = false;
                 this.lblPSPDirFound.Visible = false;
                 this.lblPSPDirNotFound.Visible = true;
+                this.chkPSPDir.Enabled = true;
             }
         }
 

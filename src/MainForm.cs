@@ -2314,10 +2314,12 @@ namespace Zalnetra
                     System.IO.Path.GetFileNameWithoutExtension(
                     tempOpenFileDialog.FileName);
                 // Image.FromFile keeps the chosen file open while the image is shown in the
-                // editor.
+                // editor, so the image it replaces is disposed.
+                System.Drawing.Image previousImage = picE1Editor.Image;
                 picE1Editor.Image =
                     System.Drawing.Image.FromFile(
                     tempOpenFileDialog.FileName);
+                if (previousImage != null) previousImage.Dispose();
 
                 if (radE1ARStretch.Checked == true)
                 {
@@ -3456,10 +3458,12 @@ namespace Zalnetra
                 Bitmap backBitmap = new Bitmap(tempWidth, tempHeight);
                 Graphics backGraphics =
                     Graphics.FromImage(backBitmap);
-                backGraphics.FillRectangle(
-                    new SolidBrush(pnlE1IOColor.BackColor), 0, 0, tempWidth,
+                using (SolidBrush backBrush = new SolidBrush(pnlE1IOColor.BackColor))
+                    backGraphics.FillRectangle(backBrush, 0, 0, tempWidth,
                     tempHeight);
                 backGraphics.DrawImage(objGraphic, realX, realY);
+                backGraphics.Dispose();
+                croppedGraphic.Dispose();
 
                 objGraphic = backBitmap;
 
@@ -3478,6 +3482,7 @@ namespace Zalnetra
                     objGraphic.Save(fs, System.Drawing.Imaging.ImageFormat.Jpeg);
                 objGraphic.Dispose();
             }
+            resizedImg.Dispose();
         }
 
         public void AddDownloadItem(string name, string size, string downloaded, string progress, string done, string speed, string eta)

@@ -49,6 +49,8 @@ NativeShell.FileOperationInfo operationInfo;
             operationInfo.fAnyOperationsAborted = 0;
             operationInfo.hNameMappings = System.IntPtr.Zero;
             int result = NativeShell.SHFileOperation(ref operationInfo);
+            Marshal.FreeHGlobal(operationInfo.pFrom);
+            Marshal.FreeHGlobal(operationInfo.pTo);
             // Runs whether or not the operation succeeded, so Explorer is told of partial work
             // too.
             NativeShell.SHChangeNotify((UInt32)ShellChangeEvents.AllEvents, 3u , IntPtr.Zero, IntPtr.Zero);

@@ -57,9 +57,16 @@ namespace Zalnetra.XML.RootTypes
             readerSettings.DtdProcessing = DtdProcessing.Prohibit;
             readerSettings.XmlResolver = null;
             XmlReader xmlReader = XmlReader.Create(textReader, readerSettings);
-            DeviceList deviceList = (DeviceList)xmlSerializer.Deserialize(xmlReader);
-            xmlReader.Close();
-            textReader.Close();
+            DeviceList deviceList;
+            try
+            {
+                deviceList = (DeviceList)xmlSerializer.Deserialize(xmlReader);
+            }
+            finally
+            {
+                xmlReader.Close();
+                textReader.Close();
+            }
 
             Hashtable list = new Hashtable();
             if (deviceList.devices != null)

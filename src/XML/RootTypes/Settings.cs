@@ -59,9 +59,15 @@ namespace Zalnetra.XML.RootTypes
             readerSettings.DtdProcessing = DtdProcessing.Prohibit;
             readerSettings.XmlResolver = null;
             XmlReader xmlReader = XmlReader.Create(textReader, readerSettings);
-            settings = (Settings)xmlSerializer.Deserialize(xmlReader);
-            xmlReader.Close();
-            textReader.Close();
+            try
+            {
+                settings = (Settings)xmlSerializer.Deserialize(xmlReader);
+            }
+            finally
+            {
+                xmlReader.Close();
+                textReader.Close();
+            }
 
             return settings;
         }
