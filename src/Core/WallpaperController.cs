@@ -636,9 +636,9 @@ namespace Zalnetra.Core
 
             foreach (DeviceEntry device in tDevice)
             {
-                // Matches names only, so a device shown by its id is never found. With no match,
-                // selectedDevice is left unchanged.
-                if (device.GetName() == name)
+                // A device with an empty name is shown by its id (GetDeviceNames), and found by
+                // it. With no match, selectedDevice is left unchanged.
+                if (device.GetName() == name || (device.GetName() == "" && device.GetId() == name))
                 {
                     selectedDevice = device.GetId();
                     return;

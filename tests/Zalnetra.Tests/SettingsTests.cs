@@ -58,6 +58,18 @@ namespace Zalnetra.Tests
             Assert.True(form.Enabled);
             Assert.Equal(DeviceCatalog.GetWallpaperTitle("iPhone_3G"), form.Text);
             Assert.Equal("iPhone 4", Get<ComboBox>(form, "cmbSDevice").Text);
+
+            // The shipped device, which has no name, is listed and chosen by its id.
+            CloseWindow(form);
+            form = Start();
+            select = OpenForm<DeviceSelectForm>();
+            Get<ComboBox>(select, "cmbDevice").Text = "iPod Touch (1st Generation)";
+            Get<Button>(select, "cmdDevice").PerformClick();
+            Application.DoEvents();
+
+            Assert.Null(OpenForm<DeviceSelectForm>());
+            Assert.True(form.Enabled);
+            Assert.Equal(DeviceCatalog.GetWallpaperTitle("iPodTouch_1G"), form.Text);
         }
 
         [Fact]
