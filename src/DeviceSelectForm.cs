@@ -24,9 +24,9 @@ namespace Zalnetra
 
             this.ZalnetraGUI = zalnetraGUI;
 
-            // Items are added in the order GetRecentItems returns them. With none, setting
+            // Items are added in the order GetDeviceNames returns them. With none, setting
             // SelectedIndex to 0 below throws ArgumentOutOfRangeException.
-            loadDeviceNames(this.ZalnetraGUI.GetRecentItems());
+            loadDeviceNames(this.ZalnetraGUI.GetDeviceNames());
 
             // select first device
             cmbDevice.SelectedIndex = 0;
@@ -35,11 +35,11 @@ namespace Zalnetra
         private void cmdDevice_Click(object sender, EventArgs e)
         {
             // The combo is a DropDownList, so Text is always one of the listed titles.
-            string arg = this.ZalnetraGUI.NormalizePath(cmbDevice.Text);
+            string arg = this.ZalnetraGUI.GetKeyFromName(cmbDevice.Text);
 
             // Marked busy before the playlist loads, then the dialog closes.
-            this.ZalnetraGUI.SetBusy(true);
-            this.ZalnetraGUI.LoadPlaylist(arg);
+            this.ZalnetraGUI.SetFormEnabled(true);
+            this.ZalnetraGUI.SelectDeviceByName(arg);
 
             this.Close();
         }
@@ -49,7 +49,7 @@ namespace Zalnetra
             string name;
             foreach (string item in arg)
             {
-                name = this.ZalnetraGUI.ExtractTitle(item);
+                name = this.ZalnetraGUI.GetNameFromKey(item);
 
                 cmbDevice.Items.Add( (object)name );
             }

@@ -451,7 +451,7 @@ namespace Zalnetra {
             this.tabFirstRun.TabPages.Clear();
             this.tabFirstRun.Dock = DockStyle.Fill;
             if ((Core.DeviceCatalog.IsKnownKey(this.deviceKey) == true)) {
-                // The path segment comes from shell.FormatSize, so shell must be set.
+                // The path segment comes from shell.GetLowerKeyFromKey, so shell must be set.
                 this.webHome.Navigate(("http://www.vendor-site.example/software/wallpapermaker2/" 
                                 + (this.GetDeviceSegment() + "/firstrun/index.php")));
                 if ((Core.DeviceCatalog.IsModelOfMaker(this.deviceKey, "Apple") == true)) {
@@ -590,10 +590,10 @@ namespace Zalnetra {
             key = Core.DeviceCatalog.GetKeyFromName(name);
             if (((name == "PSP (PlayStation Portable)") 
                         || (name == "PSPgo (PlayStation Portable Go)"))) {
-                this.shell.OpenItem(this.deviceKey, key, this.cmbPSPDir.Text);
+                this.shell.UpdateDevice(this.deviceKey, key, this.cmbPSPDir.Text);
             }
             else {
-                this.shell.OpenItem(this.deviceKey, key);
+                this.shell.UpdateDevice(this.deviceKey, key);
             }
             this.CloseFirstRun();
         }
@@ -603,12 +603,12 @@ namespace Zalnetra {
         /// an unknown key, goes through here.
         /// </summary>
         private void CloseFirstRun() {
-            this.shell.SetBusy(true);
+            this.shell.SetFormEnabled(true);
             this.Close();
         }
 
         private String GetDeviceSegment() {
-            return this.shell.FormatSize(this.deviceKey);
+            return this.shell.GetLowerKeyFromKey(this.deviceKey);
         }
 
         /// <summary>

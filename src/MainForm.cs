@@ -11,7 +11,7 @@ namespace Zalnetra
     /// <summary>
     /// Main window. Its tabs cover the start page, wallpaper editor, downloads, file library,
     /// settings, console and an ad interstitial. Work other than the UI is passed to the
-    /// ShellController in mainconv, which also calls back into the public methods here.
+    /// ShellController in shell, which also calls back into the public methods here.
     /// </summary>
     public class MainForm : Form
     {
@@ -1916,7 +1916,7 @@ namespace Zalnetra
         /// Created in the constructor after InitializeComponent. Most handlers assume it is
         /// non-null.
         /// </summary>
-        private Zalnetra.Core.ShellController mainconv;
+        private Zalnetra.Core.ShellController shell;
         /// <summary>
         /// Startup argument with its first character removed; empty when no argument is given.
         /// </summary>
@@ -1953,8 +1953,8 @@ namespace Zalnetra
                 }
 
                 // Initialize the main variable with class
-                mainconv = new Zalnetra.Core.ShellController(this);
-                mainconv.NavigateTo(this.filePass);
+                shell = new Zalnetra.Core.ShellController(this);
+                shell.Start(this.filePass);
                 this.InitBrowser();
             }
             catch (System.IO.FileNotFoundException error1)
@@ -1999,7 +1999,7 @@ namespace Zalnetra
         {
             try
             {
-                mainconv.SaveWindowState(this.Top, this.Left, this.Width,
+                shell.SaveWindowState(this.Top, this.Left, this.Width,
                     this.Height);
             }
             catch (Exception error1)
@@ -2054,10 +2054,10 @@ namespace Zalnetra
             // The Library tab re-copies both folders from Settings every time it opens, replacing
             // any folder chosen with Change Folder there.
             txtLPCFolder.Text = txtSOutputDir.Text;
-            if (txtLPCFolder.Text != "") mainconv.SetTitle(txtLPCFolder.Text);
+            if (txtLPCFolder.Text != "") shell.LoadPcWallpapers(txtLPCFolder.Text);
 
             txtLDeviceFolder.Text = txtSDeviceDir.Text;
-            if (txtLDeviceFolder.Text != "") mainconv.SetArtist(txtLDeviceFolder.Text);
+            if (txtLDeviceFolder.Text != "") shell.LoadDeviceWallpapers(txtLDeviceFolder.Text);
         }
 
         private void ToolStripButton5_Click(object sender, EventArgs e)
@@ -2137,7 +2137,7 @@ namespace Zalnetra
             {
                 String addr = webHome.DocumentTitle.Substring(9);
 
-                mainconv.AssignMeta(addr, addr.Substring(addr.LastIndexOf('/') + 1));
+                shell.StartDownload(addr, addr.Substring(addr.LastIndexOf('/') + 1));
             }
 
             if (webHome.DocumentTitle.StartsWith("RedirectEx:"))
@@ -2196,9 +2196,9 @@ namespace Zalnetra
         {
             this.HideLines();
 
-            int w = mainconv.CompareText(cmbE1DODevice.Text,
+            int w = shell.GetVideoWidth(cmbE1DODevice.Text,
                 cmbE1DOResolution.Text);
-            int h = mainconv.CountMatches(cmbE1DODevice.Text,
+            int h = shell.GetVideoHeight(cmbE1DODevice.Text,
                 cmbE1DOResolution.Text);
 
             lblE1BoxTop.Size = new Size(w, 2);
@@ -2484,10 +2484,10 @@ namespace Zalnetra
         private void ComboBox1_SelectedIndexChanged_1(object sender,
             EventArgs e)
         {
-            // Requires SplitList to return at least one entry, because setting index 0 on an empty
+            // Requires GetSupportedResolutions to return at least one entry, because setting index 0 on an empty
             // list throws ArgumentOutOfRangeException. Setting index 0 also runs the resolution
             // handler, so the picture can be redrawn twice.
-            string[] resolutions = mainconv.SplitList(cmbE1DODevice.Text);
+            string[] resolutions = shell.GetSupportedResolutions(cmbE1DODevice.Text);
 
             cmbE1DOResolution.Items.Clear();
             for (int i = 0; i < resolutions.Length; i++)
@@ -2615,7 +2615,7 @@ namespace Zalnetra
                             lvDList.SelectedItems[0].Index;
                         lvDList.Items.Remove(
                             lvDList.SelectedItems[0]);
-                        mainconv.SetPosition(selectedPos);
+                        shell.RemoveDownload(selectedPos);
                     }
                     catch (Exception ex2)
                     {
@@ -2656,7 +2656,7 @@ namespace Zalnetra
                     lvDList.SelectedItems[0].Index;
                 // Marking the row "Cancelled" also makes it removable by Remove and Remove All.
                 lvDList.SelectedItems[0].SubItems[3].Text = "Cancelled";
-                mainconv.SetIndex(selectedPos);
+                shell.CancelDownload(selectedPos);
             }
         }
 
@@ -2677,7 +2677,7 @@ namespace Zalnetra
 
             if (numItems == 0) return;
 
-            // Always examines the first row, so SetPosition always receives 0. Removal stops at
+            // Always examines the first row, so RemoveDownload always receives 0. Removal stops at
             // the first row still downloading, because rows after it are never examined.
             for (int i = 0; i < numItems; i++)
             {
@@ -2690,7 +2690,7 @@ namespace Zalnetra
                         lvDList.Items[0].Index;
                     lvDList.Items.Remove(
                         lvDList.Items[0]);
-                    mainconv.SetPosition(selectedPos);
+                    shell.RemoveDownload(selectedPos);
                 }
             }
 
@@ -2744,7 +2744,7 @@ namespace Zalnetra
 
             if (txtLPCFolder.Text != "")
             {
-                mainconv.SetTitle(txtLPCFolder.Text);
+                shell.LoadPcWallpapers(txtLPCFolder.Text);
             }
         }
 
@@ -2755,7 +2755,7 @@ namespace Zalnetra
 
             if (txtLDeviceFolder.Text != "")
             {
-                mainconv.SetArtist(txtLDeviceFolder.Text);
+                shell.LoadDeviceWallpapers(txtLDeviceFolder.Text);
             }
         }
 
@@ -2786,14 +2786,14 @@ namespace Zalnetra
 
             if (lblLEditNameListView.Text == "PC")
             {
-                mainconv.SetTagValue(
+                shell.RenamePcWallpaper(
                     txtLPCFolder.Text,
                     Int32.Parse(lblLEditNameIndex.Text),
                     txtLEditName.Text);
             }
             if (lblLEditNameListView.Text == "Device")
             {
-                mainconv.SetRawTagValue(
+                shell.RenameDeviceWallpaper(
                     txtLDeviceFolder.Text,
                     Int32.Parse(lblLEditNameIndex.Text),
                     txtLEditName.Text);
@@ -2817,13 +2817,13 @@ namespace Zalnetra
 
             if (fileSelectPC == true)
             {
-                tempPath = mainconv.GetTagValue(
+                tempPath = shell.GetPcWallpaperName(
                     lvLPCFiles.SelectedItems[0].Index);
             }
 
             if (fileSelectDevice == true)
             {
-                tempPath = mainconv.GetRawTagValue(
+                tempPath = shell.GetDeviceWallpaperName(
                     lvLDeviceFiles.SelectedItems[0].Index);
             }
 
@@ -2879,7 +2879,7 @@ namespace Zalnetra
                 {
                     indices[i] = lvLPCFiles.SelectedItems[i].Index;
                 }
-                mainconv.SetIndices(txtLPCFolder.Text, indices);
+                shell.RemovePcWallpapers(txtLPCFolder.Text, indices);
             }
 
             if (fileSelectDevice == true)
@@ -2889,7 +2889,7 @@ namespace Zalnetra
                 {
                     indices[i] = lvLDeviceFiles.SelectedItems[i].Index;
                 }
-                mainconv.SetRawIndices(
+                shell.RemoveDeviceWallpapers(
                     txtLDeviceFolder.Text, indices);
             }
 
@@ -2907,7 +2907,7 @@ namespace Zalnetra
                 indices[i] = lvLDeviceFiles.SelectedItems[i].Index;
             }
 
-            mainconv.UpdateIndexMapping(txtLDeviceFolder.Text, txtLPCFolder.Text,
+            shell.MoveDeviceWallpapersToPc(txtLDeviceFolder.Text, txtLPCFolder.Text,
                 indices);
 
             this.ResetEditName();
@@ -2924,7 +2924,7 @@ namespace Zalnetra
                 indices[i] = lvLDeviceFiles.SelectedItems[i].Index;
             }
 
-            mainconv.UpdateIndexMappingRaw(txtLDeviceFolder.Text, txtLPCFolder.Text,
+            shell.CopyDeviceWallpapersToPc(txtLDeviceFolder.Text, txtLPCFolder.Text,
                 indices);
         }
 
@@ -2939,7 +2939,7 @@ namespace Zalnetra
                 indices[i] = lvLPCFiles.SelectedItems[i].Index;
             }
 
-            mainconv.ReplaceEntries(txtLPCFolder.Text, txtLDeviceFolder.Text,
+            shell.MovePcWallpapersToDevice(txtLPCFolder.Text, txtLDeviceFolder.Text,
                 indices);
 
             this.ResetEditName();
@@ -2956,7 +2956,7 @@ namespace Zalnetra
                 indices[i] = lvLPCFiles.SelectedItems[i].Index;
             }
 
-            mainconv.ReplaceEntriesRaw(txtLPCFolder.Text, txtLDeviceFolder.Text,
+            shell.CopyPcWallpapersToDevice(txtLPCFolder.Text, txtLDeviceFolder.Text,
                 indices);
         }
         #endregion
@@ -2974,7 +2974,7 @@ namespace Zalnetra
             txtLDeviceFolder.Text = txtSDeviceDir.Text;
             if (txtLDeviceFolder.Text != "")
             {
-                mainconv.SetArtist(txtLDeviceFolder.Text);
+                shell.LoadDeviceWallpapers(txtLDeviceFolder.Text);
             }
         }
 
@@ -2985,7 +2985,7 @@ namespace Zalnetra
 
         private void Button3_Click_3(object sender, EventArgs e) // Save Settings
         {
-            mainconv.SaveConfiguration(
+            shell.SaveConfiguration(
                 cmbSDevice.Text,
                 txtSOutputDir.Text,
                 txtSDeviceDir.Text,
@@ -3078,13 +3078,13 @@ namespace Zalnetra
         #endregion
 
         #region Special Commands
-        public void ShowConverter()
+        public void ShowFirstRun()
         {
             // The main form stays disabled until SetFormEnabled(true) is called.
-            FirstRunForm converterForm = new FirstRunForm(mainconv);
-            mainconv.RegisterSink(converterForm);
-            converterForm.Show();
-            this.DisableWhileOpen(converterForm);
+            FirstRunForm firstRunForm = new FirstRunForm(shell);
+            shell.RegisterFirstRunForm(firstRunForm);
+            firstRunForm.Show();
+            this.DisableWhileOpen(firstRunForm);
         }
 
         public void SetFormEnabled(bool enabled)
@@ -3094,7 +3094,7 @@ namespace Zalnetra
 
         public void ShowSetup()
         {
-            DeviceSelectForm setupForm = new DeviceSelectForm(mainconv);
+            DeviceSelectForm setupForm = new DeviceSelectForm(shell);
             setupForm.Show();
             this.DisableWhileOpen(setupForm);
         }
@@ -3150,23 +3150,23 @@ namespace Zalnetra
             cmbSDevice.Items.Add(str);
         }
 
-        public void ShowMessage(string str1, string str2, string str3,
-            string str4)
+        public void ShowMessage(string title, string text, string buttons,
+            string icon)
         {
             MessageBoxButtons mboption = MessageBoxButtons.OK;
             MessageBoxIcon mbimage = MessageBoxIcon.Information;
             // Only "OK" and "Exclamation" are recognised. Any other value falls back to an OK
             // button and the information icon.
-            if (str3 == "OK")
+            if (buttons == "OK")
             {
                 mboption = MessageBoxButtons.OK;
             }
-            if (str4 == "Exclamation")
+            if (icon == "Exclamation")
             {
                 mbimage = MessageBoxIcon.Warning;
             }
 
-            MessageBox.Show(str2, str1, mboption, mbimage);
+            MessageBox.Show(text, title, mboption, mbimage);
         }
 
         private void picE1Editor_ARStretch()
@@ -3180,9 +3180,9 @@ namespace Zalnetra
             picE1Editor.Location = new Point(0, 0);
             picE1Editor.SizeMode = PictureBoxSizeMode.StretchImage;
 
-            int tempWidth = mainconv.CompareText(cmbE1DODevice.Text,
+            int tempWidth = shell.GetVideoWidth(cmbE1DODevice.Text,
                 cmbE1DOResolution.Text);
-            int tempHeight = mainconv.CountMatches(cmbE1DODevice.Text,
+            int tempHeight = shell.GetVideoHeight(cmbE1DODevice.Text,
                 cmbE1DOResolution.Text);
 
             picE1Editor.Size = new Size(tempWidth, tempHeight);
@@ -3263,9 +3263,9 @@ namespace Zalnetra
         /// </summary>
         private void CenterLines()
         {
-            int tempWidth = mainconv.CompareText(cmbE1DODevice.Text,
+            int tempWidth = shell.GetVideoWidth(cmbE1DODevice.Text,
                 cmbE1DOResolution.Text);
-            int tempHeight = mainconv.CountMatches(cmbE1DODevice.Text,
+            int tempHeight = shell.GetVideoHeight(cmbE1DODevice.Text,
                 cmbE1DOResolution.Text);
 
             lblE1BoxTop.Size = new Size(tempWidth, 2);
@@ -3313,11 +3313,11 @@ namespace Zalnetra
             System.Drawing.Image objGraphic;
             objGraphic = picE1Editor.Image;
 
-            // CompareText and CountMatches are used throughout as the output width and height for
+            // GetVideoWidth and GetVideoHeight are used throughout as the output width and height for
             // the selected device and resolution.
-            int tempWidth = mainconv.CompareText(cmbE1DODevice.Text,
+            int tempWidth = shell.GetVideoWidth(cmbE1DODevice.Text,
                 cmbE1DOResolution.Text);
-            int tempHeight = mainconv.CountMatches(cmbE1DODevice.Text,
+            int tempHeight = shell.GetVideoHeight(cmbE1DODevice.Text,
                 cmbE1DOResolution.Text);
 
             // Resize IMG
@@ -3350,9 +3350,9 @@ namespace Zalnetra
         {
             // File: Copy From PictureBox To File
 
-            int tempWidth = mainconv.CompareText(cmbE1DODevice.Text,
+            int tempWidth = shell.GetVideoWidth(cmbE1DODevice.Text,
                 cmbE1DOResolution.Text);
-            int tempHeight = mainconv.CountMatches(cmbE1DODevice.Text,
+            int tempHeight = shell.GetVideoHeight(cmbE1DODevice.Text,
                 cmbE1DOResolution.Text);
 
             // Get Zoom Value
@@ -3773,11 +3773,11 @@ namespace Zalnetra
 
         public void LoadStartup(string fromArgs)
         {
-            // A name that is not valid falls back to GetStatus. An empty status opens the device
+            // A name that is not valid falls back to SelectSingleDevice. An empty result opens the device
             // setup form and skips the start page.
-            if (mainconv.IsValidName(fromArgs) == false)
+            if (shell.IsKnownKey(fromArgs) == false)
             {
-                string arg3 = mainconv.GetStatus();
+                string arg3 = shell.SelectSingleDevice();
 
                 if (arg3 == "")
                 {
@@ -3791,9 +3791,9 @@ namespace Zalnetra
                 }
             }
 
-            this.ChangeTitle(mainconv.EscapeText(fromArgs));
+            this.ChangeTitle(shell.GetWallpaperTitle(fromArgs));
 
-            if (mainconv.TrySendCommand(fromArgs) == false)
+            if (shell.TrySetFirstRunDevice(fromArgs) == false)
             {
                 this.NavigateStart();
             }
@@ -3808,7 +3808,7 @@ namespace Zalnetra
 
         private string GetProductID()
         {
-            return mainconv.ResolveLocation(cmbSDevice.Text);
+            return shell.GetLowerKeyFromName(cmbSDevice.Text);
         }
 
         private string GetRequestUrl()
@@ -3893,7 +3893,7 @@ namespace Zalnetra
             return fileOperation.Execute();
         }
 
-        public bool CopyFiles(string[] sourcePaths, string[] destinationPaths)
+        public bool MoveFiles(string[] sourcePaths, string[] destinationPaths)
         {
             Zalnetra.Win32.Shell.ShellFileOperation fileOperation =
                 new Zalnetra.Win32.Shell.ShellFileOperation();
@@ -3905,7 +3905,7 @@ namespace Zalnetra
             return fileOperation.Execute();
         }
 
-        public bool MoveFiles(string[] sourcePaths, string[] destinationPaths)
+        public bool CopyFiles(string[] sourcePaths, string[] destinationPaths)
         {
             Zalnetra.Win32.Shell.ShellFileOperation fileOperation =
                 new Zalnetra.Win32.Shell.ShellFileOperation();

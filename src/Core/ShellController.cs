@@ -41,17 +41,17 @@ namespace Zalnetra.Core
         /// <summary>
         /// Starts the wallpaper logic.
         /// </summary>
-        /// <param name="saveFile">The name of the settings file for this application.</param>
-        public void NavigateTo(string saveFile)
+        /// <param name="selectedDevice">The device key given at startup, or empty.</param>
+        public void Start(string selectedDevice)
         {
-            wallpaperController.Start(saveFile);
+            wallpaperController.Start(selectedDevice);
         }
 
         /// <summary>
         /// Registers the first run form.
         /// </summary>
         /// <param name="form">The first run form.</param>
-        public void RegisterSink(FirstRunForm form)
+        public void RegisterFirstRunForm(FirstRunForm form)
         {
             this.firstRunForm = form;
         }
@@ -61,10 +61,10 @@ namespace Zalnetra.Core
         /// </summary>
         /// <param name="device">The device to set.</param>
         /// <returns>True if a first run form is registered, false OTW.</returns>
-        public bool TrySendCommand(string device)
+        public bool TrySetFirstRunDevice(string device)
         {
-            // With no form registered, or after RegisterSink(null), the device is dropped and
-            // false tells the caller nothing was sent.
+            // With no form registered, or after RegisterFirstRunForm(null), the device is dropped
+            // and false tells the caller nothing was sent.
             if (firstRunForm == null)
                 return(false);
 
@@ -75,12 +75,12 @@ namespace Zalnetra.Core
         /// <summary>
         /// Updates the device and refreshes the display.
         /// </summary>
-        /// <param name="name">The device name.</param>
+        /// <param name="id">The device id.</param>
         /// <param name="key">The device key.</param>
-        public void OpenItem(string name, string key)
+        public void UpdateDevice(string id, string key)
         {
-            wallpaperController.UpdateDevice(name, key);
-            // The two-argument OpenItem changes no folder and does not save. The device change
+            wallpaperController.UpdateDevice(id, key);
+            // The two-argument UpdateDevice changes no folder and does not save. The device change
             // stays in memory until a later save.
             UpdateDisplay(key);
         }
@@ -88,14 +88,14 @@ namespace Zalnetra.Core
         /// <summary>
         /// Updates the device, stores the given folder, saves the settings and refreshes the display.
         /// </summary>
-        /// <param name="name">The device name.</param>
+        /// <param name="id">The device id.</param>
         /// <param name="key">The device key.</param>
         /// <param name="folder">The folder to store.</param>
-        public void OpenItem(string name, string key, string folder)
+        public void UpdateDevice(string id, string key, string folder)
         {
             // The device is updated first so the folder and the save below apply to the new
             // selection.
-            wallpaperController.UpdateDevice(name, key);
+            wallpaperController.UpdateDevice(id, key);
             // This is the same setter SaveConfiguration uses for the device folder. It runs before
             // UpdateDisplay, which reads the device folder back from the store to show it.
             wallpaperController.GetSettingsStore().getMaker().getDefaults().setDeviceFolder(folder);
@@ -109,9 +109,9 @@ namespace Zalnetra.Core
         /// Retrieves the names of the devices.
         /// </summary>
         /// <returns>Array of device names.</returns>
-        public string[] GetRecentItems()
+        public string[] GetDeviceNames()
         {
-            // These are the names the controller reports, while ListEntries returns catalog keys.
+            // These are the names the controller reports, while GetAllKeys returns catalog keys.
             // The two arrays are not expected to line up.
             return(wallpaperController.GetDeviceNames());
         }
@@ -120,7 +120,7 @@ namespace Zalnetra.Core
         /// Retrieves all of the known device keys.
         /// </summary>
         /// <returns>Array of device keys.</returns>
-        public string[] ListEntries()
+        public string[] GetAllKeys()
         {
             return(DeviceCatalog.GetAllKeys());
         }
@@ -128,7 +128,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Gets the key of a device name.
         /// </summary>
-        public string NormalizePath(string name)
+        public string GetKeyFromName(string name)
         {
             return(DeviceCatalog.GetKeyFromName(name));
         }
@@ -136,7 +136,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Gets the name of a device key.
         /// </summary>
-        public string ExtractTitle(string key)
+        public string GetNameFromKey(string key)
         {
             return(DeviceCatalog.GetNameFromKey(key));
         }
@@ -144,7 +144,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Gets the lower case key of a device name.
         /// </summary>
-        public string ResolveLocation(string name)
+        public string GetLowerKeyFromName(string name)
         {
             return(DeviceCatalog.GetLowerKeyFromName(name));
         }
@@ -152,7 +152,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Gets the lower case key of a device key.
         /// </summary>
-        public string FormatSize(string key)
+        public string GetLowerKeyFromKey(string key)
         {
             return(DeviceCatalog.GetLowerKeyFromKey(key));
         }
@@ -160,7 +160,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Gets the wallpaper title of a device key.
         /// </summary>
-        public string EscapeText(string key)
+        public string GetWallpaperTitle(string key)
         {
             return(DeviceCatalog.GetWallpaperTitle(key));
         }
@@ -168,7 +168,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Returns whether or not a device key is known.
         /// </summary>
-        public bool IsValidName(string key)
+        public bool IsKnownKey(string key)
         {
             return(DeviceCatalog.IsKnownKey(key));
         }
@@ -176,7 +176,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Gets the supported resolutions of a device.
         /// </summary>
-        public string[] SplitList(string name)
+        public string[] GetSupportedResolutions(string name)
         {
             return(DeviceCatalog.GetSupportedResolutions(name));
         }
@@ -184,7 +184,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Gets the video width of a device.
         /// </summary>
-        public int CompareText(string device, string resolution)
+        public int GetVideoWidth(string device, string resolution)
         {
             return(DeviceCatalog.GetVideoWidth(device, resolution));
         }
@@ -192,7 +192,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Gets the video height of a device.
         /// </summary>
-        public int CountMatches(string device, string resolution)
+        public int GetVideoHeight(string device, string resolution)
         {
             return(DeviceCatalog.GetVideoHeight(device, resolution));
         }
@@ -200,15 +200,15 @@ namespace Zalnetra.Core
         /// <summary>
         /// Starts a download.
         /// </summary>
-        public void AssignMeta(string source, string target)
+        public void StartDownload(string url, string fileName)
         {
-            wallpaperController.StartDownload(source, target);
+            wallpaperController.StartDownload(url, fileName);
         }
 
         /// <summary>
         /// Cancels a download.
         /// </summary>
-        public void SetIndex(int index)
+        public void CancelDownload(int index)
         {
             wallpaperController.CancelDownload(index);
         }
@@ -216,7 +216,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Removes a download.
         /// </summary>
-        public void SetPosition(int index)
+        public void RemoveDownload(int index)
         {
             wallpaperController.RemoveDownload(index);
         }
@@ -224,7 +224,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Loads the wallpapers from the PC folder.
         /// </summary>
-        public void SetTitle(string path)
+        public void LoadPcWallpapers(string path)
         {
             wallpaperController.LoadPrimaryWallpapers(path);
         }
@@ -232,7 +232,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Loads the wallpapers from the device folder.
         /// </summary>
-        public void SetArtist(string path)
+        public void LoadDeviceWallpapers(string path)
         {
             wallpaperController.LoadSecondaryWallpapers(path);
         }
@@ -240,7 +240,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Gets the name of a PC wallpaper.
         /// </summary>
-        public string GetTagValue(int index)
+        public string GetPcWallpaperName(int index)
         {
             // Across the name, rename and remove calls, false selects the PC list and true selects
             // the device list. The index refers to that list only.
@@ -250,7 +250,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Gets the name of a device wallpaper.
         /// </summary>
-        public string GetRawTagValue(int index)
+        public string GetDeviceWallpaperName(int index)
         {
             return(wallpaperController.GetWallpaperName(true, index));
         }
@@ -258,7 +258,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Renames a PC wallpaper.
         /// </summary>
-        public void SetTagValue(string path, int index, string name)
+        public void RenamePcWallpaper(string path, int index, string name)
         {
             wallpaperController.RenameWallpaper(false, path, index, name);
         }
@@ -266,7 +266,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Renames a device wallpaper.
         /// </summary>
-        public void SetRawTagValue(string path, int index, string name)
+        public void RenameDeviceWallpaper(string path, int index, string name)
         {
             wallpaperController.RenameWallpaper(true, path, index, name);
         }
@@ -274,7 +274,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Removes PC wallpapers.
         /// </summary>
-        public void SetIndices(string path, int[] indices)
+        public void RemovePcWallpapers(string path, int[] indices)
         {
             wallpaperController.RemoveWallpapers(false, path, indices);
         }
@@ -282,7 +282,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Removes device wallpapers.
         /// </summary>
-        public void SetRawIndices(string path, int[] indices)
+        public void RemoveDeviceWallpapers(string path, int[] indices)
         {
             wallpaperController.RemoveWallpapers(true, path, indices);
         }
@@ -290,17 +290,17 @@ namespace Zalnetra.Core
         /// <summary>
         /// Exports device wallpapers.
         /// </summary>
-        public void UpdateIndexMapping(string source, string target, int[] indices)
+        public void MoveDeviceWallpapersToPc(string source, string target, int[] indices)
         {
             // Both device export methods call the same export. The only difference is the first
-            // argument, which is true here and false in UpdateIndexMappingRaw.
+            // argument, which is true here and false in CopyDeviceWallpapersToPc.
             wallpaperController.ExportSecondaryWallpapers(true, source, target, indices);
         }
 
         /// <summary>
         /// Exports device wallpapers.
         /// </summary>
-        public void UpdateIndexMappingRaw(string source, string target, int[] indices)
+        public void CopyDeviceWallpapersToPc(string source, string target, int[] indices)
         {
             wallpaperController.ExportSecondaryWallpapers(false, source, target, indices);
         }
@@ -308,16 +308,17 @@ namespace Zalnetra.Core
         /// <summary>
         /// Exports PC wallpapers.
         /// </summary>
-        public void ReplaceEntries(string source, string target, int[] indices)
+        public void MovePcWallpapersToDevice(string source, string target, int[] indices)
         {
-            // The PC exports follow the same pattern: true here, false in ReplaceEntriesRaw.
+            // The PC exports follow the same pattern: true here, false in
+            // CopyPcWallpapersToDevice.
             wallpaperController.ExportPrimaryWallpapers(true, source, target, indices);
         }
 
         /// <summary>
         /// Exports PC wallpapers.
         /// </summary>
-        public void ReplaceEntriesRaw(string source, string target, int[] indices)
+        public void CopyPcWallpapersToDevice(string source, string target, int[] indices)
         {
             wallpaperController.ExportPrimaryWallpapers(false, source, target, indices);
         }
@@ -383,7 +384,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Selects the only device, if there is one.
         /// </summary>
-        public string GetStatus()
+        public string SelectSingleDevice()
         {
             return(wallpaperController.SelectSingleDevice());
         }
@@ -391,7 +392,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Sets the tray label.
         /// </summary>
-        public void ShowMessage(string text)
+        public void SetTrayLabel(string text)
         {
             mainForm.SetTrayLabel(text);
         }
@@ -399,7 +400,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Adds a device name to the main form.
         /// </summary>
-        public void ShowError(string name)
+        public void AddDeviceName(string name)
         {
             mainForm.AddDeviceName(name);
         }
@@ -407,15 +408,15 @@ namespace Zalnetra.Core
         /// <summary>
         /// Shows the converter.
         /// </summary>
-        public void ShowLoading()
+        public void ShowFirstRun()
         {
-            mainForm.ShowConverter();
+            mainForm.ShowFirstRun();
         }
 
         /// <summary>
         /// Enables or disables the main form.
         /// </summary>
-        public void SetBusy(bool enabled)
+        public void SetFormEnabled(bool enabled)
         {
             mainForm.SetFormEnabled(enabled);
         }
@@ -424,7 +425,7 @@ namespace Zalnetra.Core
         /// Selects a device by name and applies the saved settings.
         /// </summary>
         /// <param name="name">The device name.</param>
-        public void LoadPlaylist(string name)
+        public void SelectDeviceByName(string name)
         {
             // The device is selected before GetSelectedDevice is read below, so LoadStartup gets
             // the device just chosen.
@@ -449,7 +450,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Updates a download on the main form.
         /// </summary>
-        public void InsertDownload(int index, Zalnetra.Download.DownloadInfo download)
+        public void UpdateDownload(int index, Zalnetra.Download.DownloadInfo download)
         {
             // The index picks the download row on the form to overwrite. It is not checked here.
             mainForm.UpdateDownloadItem(index, download.GetName(), download.GetSize(), download.GetDownloaded(), download.GetProgress(), download.GetDone(), download.GetSpeed(), download.GetEta());
@@ -458,7 +459,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Appends text to the console.
         /// </summary>
-        public void ShowNotice(string text)
+        public void AppendConsole(string text)
         {
             mainForm.AppendConsole(text);
         }
@@ -466,7 +467,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Appends a line to the console.
         /// </summary>
-        public void ShowWarning(string text)
+        public void AppendConsoleLine(string text)
         {
             mainForm.AppendConsoleLine(text);
         }
@@ -474,7 +475,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Appends a bold line to the console.
         /// </summary>
-        public void ShowStatus(string text)
+        public void AppendBoldLine(string text)
         {
             mainForm.AppendBoldLine(text);
         }
@@ -482,7 +483,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Appends an error line to the console.
         /// </summary>
-        public void ShowTitle(string text)
+        public void AppendErrorLine(string text)
         {
             mainForm.AppendErrorLine(text);
         }
@@ -490,7 +491,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Clears the PC file list.
         /// </summary>
-        public void ClearView()
+        public void ClearPcFiles()
         {
             mainForm.ClearPcFiles();
         }
@@ -498,7 +499,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Adds a wallpaper to the PC file list.
         /// </summary>
-        public void ApplyWallpaper(Zalnetra.Library.Wallpaper.WallpaperItem item)
+        public void AddPcFile(Zalnetra.Library.Wallpaper.WallpaperItem item)
         {
             mainForm.AddPcFile(item.GetDeviceModel(), item.GetFileSize(), item.GetFileDate());
         }
@@ -506,7 +507,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Clears the device file list.
         /// </summary>
-        public void RefreshView()
+        public void ClearDeviceFiles()
         {
             mainForm.ClearDeviceFiles();
         }
@@ -514,7 +515,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Adds a wallpaper to the device file list.
         /// </summary>
-        public void AddWallpaper(Zalnetra.Library.Wallpaper.WallpaperItem item)
+        public void AddDeviceFile(Zalnetra.Library.Wallpaper.WallpaperItem item)
         {
             mainForm.AddDeviceFile(item.GetDeviceModel(), item.GetFileSize(), item.GetFileDate());
         }
@@ -522,39 +523,39 @@ namespace Zalnetra.Core
         /// <summary>
         /// Deletes files.
         /// </summary>
-        public bool CheckFiles(string[] files)
+        public bool DeleteFiles(string[] files)
         {
             return(mainForm.DeleteFiles(files));
         }
 
         /// <summary>
-        /// Copies files.
-        /// </summary>
-        public bool CompareLists(string[] sources, string[] targets)
-        {
-            return(mainForm.CopyFiles(sources, targets));
-        }
-
-        /// <summary>
         /// Moves files.
         /// </summary>
-        public bool MatchLists(string[] sources, string[] targets)
+        public bool MoveFiles(string[] sources, string[] targets)
         {
             return(mainForm.MoveFiles(sources, targets));
         }
 
         /// <summary>
+        /// Copies files.
+        /// </summary>
+        public bool CopyFiles(string[] sources, string[] targets)
+        {
+            return(mainForm.CopyFiles(sources, targets));
+        }
+
+        /// <summary>
         /// Shows a message on the main form.
         /// </summary>
-        public void ShowDetails(string title, string text, string link, string linkText)
+        public void ShowMessage(string title, string text, string buttons, string icon)
         {
-            mainForm.ShowMessage(title, text, link, linkText);
+            mainForm.ShowMessage(title, text, buttons, icon);
         }
 
         /// <summary>
         /// Gets the version.
         /// </summary>
-        public string GetCurrentName()
+        public string GetVersion()
         {
             return(mainForm.GetVersion());
         }
@@ -562,7 +563,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Gets the key of the selected device.
         /// </summary>
-        public string GetCurrentPath()
+        public string GetSelectedDeviceKey()
         {
             string key = mainForm.GetSelectedDevice();
 
@@ -576,7 +577,7 @@ namespace Zalnetra.Core
         /// <summary>
         /// Gets the startup path.
         /// </summary>
-        public string GetSelectedItem()
+        public string GetStartupPath()
         {
             return(mainForm.GetStartupPath());
         }
@@ -626,7 +627,7 @@ namespace Zalnetra.Core
 
             mainForm.SelectDevice(name);
             // The folder is read from the store rather than passed in. Whatever was stored last,
-            // such as by the three-argument OpenItem, is what appears.
+            // such as by the three-argument UpdateDevice, is what appears.
             mainForm.SetDeviceDir(wallpaperController.GetSettingsStore().getMaker().getDefaults().getDeviceFolder());
             mainForm.NavigateStart();
         }

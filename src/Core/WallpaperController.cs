@@ -63,9 +63,9 @@ namespace Zalnetra.Core
 
             foreach (string device in devices)
             {
-                if (FileSystemHelper.FileExists(this.WallpaperGUI.GetSelectedItem() + "\\Icons\\" + device + ".ico"))
+                if (FileSystemHelper.FileExists(this.WallpaperGUI.GetStartupPath() + "\\Icons\\" + device + ".ico"))
                 {
-                    this.WallpaperGUI.ShowError(DeviceCatalog.GetNameFromKey(device));
+                    this.WallpaperGUI.AddDeviceName(DeviceCatalog.GetNameFromKey(device));
                 }
             }
         }
@@ -94,7 +94,7 @@ namespace Zalnetra.Core
                         if (device.GetName() == "")
                         {
                             createConfig();
-                            WallpaperGUI.ShowLoading();
+                            WallpaperGUI.ShowFirstRun();
 
                             break;
                         }
@@ -106,7 +106,7 @@ namespace Zalnetra.Core
                     // config needs to be updated
 
                     createConfig();
-                    WallpaperGUI.ShowLoading();
+                    WallpaperGUI.ShowFirstRun();
                 }
             }
         }
@@ -182,7 +182,7 @@ namespace Zalnetra.Core
             string myDocPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             string appDocPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            string installPath = WallpaperGUI.GetSelectedItem();
+            string installPath = WallpaperGUI.GetStartupPath();
 
             // Parents are listed before their children.
             string[] tDir = new string[]{
@@ -234,7 +234,7 @@ namespace Zalnetra.Core
                 return preferredPath;
             }
 
-            return this.WallpaperGUI.GetSelectedItem();
+            return this.WallpaperGUI.GetStartupPath();
         }
 
         public void StartDownload(string url, string filename)
@@ -252,7 +252,7 @@ namespace Zalnetra.Core
         {
             int tID = download.IndexOf(downloadthread);
 
-            this.WallpaperGUI.InsertDownload(tID, downloadthread);
+            this.WallpaperGUI.UpdateDownload(tID, downloadthread);
         }
 
         public void CancelDownload(int tID)
@@ -271,7 +271,7 @@ namespace Zalnetra.Core
 
         public void LoadPrimaryWallpapers(string directoryInput)
         {
-            this.WallpaperGUI.ClearView();
+            this.WallpaperGUI.ClearPcFiles();
 
             // The library is replaced before the folder check, so a missing folder leaves an empty
             // library and a cleared view.
@@ -293,14 +293,14 @@ namespace Zalnetra.Core
                     // create a new archive
                     WallpaperItem myArchive = archives.Add(file, c[0], c[1]);
 
-                    this.WallpaperGUI.ApplyWallpaper(myArchive);
+                    this.WallpaperGUI.AddPcFile(myArchive);
                 }
             }
         }
 
         public void LoadSecondaryWallpapers(string directoryInput)
         {
-            this.WallpaperGUI.RefreshView();
+            this.WallpaperGUI.ClearDeviceFiles();
 
             localArchives = new WallpaperLibrary();
 
@@ -318,7 +318,7 @@ namespace Zalnetra.Core
                     // create a new archive
                     WallpaperItem myArchive = localArchives.Add(file, c[0], c[1]);
 
-                    this.WallpaperGUI.AddWallpaper(myArchive);
+                    this.WallpaperGUI.AddDeviceFile(myArchive);
                 }
             }
         }
@@ -378,7 +378,7 @@ namespace Zalnetra.Core
             string[] aDest = new string[dest.Count];
             dest.CopyTo(aDest, 0);
 
-            this.WallpaperGUI.CompareLists(aSource, aDest);
+            this.WallpaperGUI.MoveFiles(aSource, aDest);
 
             // Reloaded because positions in the old library no longer match the folder.
             if (local)
@@ -391,7 +391,7 @@ namespace Zalnetra.Core
         {
             ArrayList str = new ArrayList();
 
-            // All paths are resolved before CheckFiles, since the reload afterwards replaces the
+            // All paths are resolved before DeleteFiles, since the reload afterwards replaces the
             // library these indices point into.
             for (int a = 0; a < files.Length; a++)
             {
@@ -408,7 +408,7 @@ namespace Zalnetra.Core
             string[] delFiles = new string[str.Count];
             str.CopyTo(delFiles, 0);
 
-            this.WallpaperGUI.CheckFiles(delFiles);
+            this.WallpaperGUI.DeleteFiles(delFiles);
 
             if (local)
                 LoadSecondaryWallpapers(directoryInput);
@@ -418,8 +418,8 @@ namespace Zalnetra.Core
 
         /// <summary>
         /// Sends the chosen primary files to _outputLocation under their own names, e.g.
-        /// C:\Lib\a.jpg to E:\Dev\a.jpg. With remove set they go through CompareLists, otherwise
-        /// through MatchLists. Nothing happens if _outputLocation is missing.
+        /// C:\Lib\a.jpg to E:\Dev\a.jpg. With remove set they go through MoveFiles, otherwise
+        /// through CopyFiles. Nothing happens if _outputLocation is missing.
         /// </summary>
         public void ExportPrimaryWallpapers(bool remove, string directoryInput, string _outputLocation, int[] foundLocation)
         {
@@ -455,9 +455,9 @@ namespace Zalnetra.Core
             dest.CopyTo(aDest, 0);
 
             if (remove)
-                this.WallpaperGUI.CompareLists(aSource, aDest);
+                this.WallpaperGUI.MoveFiles(aSource, aDest);
             else
-                this.WallpaperGUI.MatchLists(aSource, aDest);
+                this.WallpaperGUI.CopyFiles(aSource, aDest);
 
             // The primary view is reloaded only when files were removed from it. The secondary
             // view is always reloaded from the output folder.
@@ -505,9 +505,9 @@ namespace Zalnetra.Core
             dest.CopyTo(aDest, 0);
 
             if (remove)
-                this.WallpaperGUI.CompareLists(aSource, aDest);
+                this.WallpaperGUI.MoveFiles(aSource, aDest);
             else
-                this.WallpaperGUI.MatchLists(aSource, aDest);
+                this.WallpaperGUI.CopyFiles(aSource, aDest);
 
             if (remove)
                 LoadSecondaryWallpapers(sourceLocation);
