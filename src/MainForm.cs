@@ -330,7 +330,7 @@ namespace Zalnetra
             this.llHDonate.TabIndex = 1;
             this.llHDonate.TabStop = true;
             this.llHDonate.Text = "Click Here to Donate";
-            this.llHDonate.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabel1_LinkClicked);
+            this.llHDonate.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llHDonate_LinkClicked);
             // 
             // lblHDonate
             // 
@@ -365,7 +365,7 @@ namespace Zalnetra
             this.tsbHBack.Name = "tsbHBack";
             this.tsbHBack.Size = new System.Drawing.Size(36, 36);
             this.tsbHBack.Text = "Back";
-            this.tsbHBack.Click += new System.EventHandler(this.Button1_Click);
+            this.tsbHBack.Click += new System.EventHandler(this.tsbHBack_Click);
             // 
             // tsbHForward
             // 
@@ -375,7 +375,7 @@ namespace Zalnetra
             this.tsbHForward.Name = "tsbHForward";
             this.tsbHForward.Size = new System.Drawing.Size(36, 36);
             this.tsbHForward.Text = "Forward";
-            this.tsbHForward.Click += new System.EventHandler(this.Button2_Click);
+            this.tsbHForward.Click += new System.EventHandler(this.tsbHForward_Click);
             // 
             // tsbHReload
             // 
@@ -385,7 +385,7 @@ namespace Zalnetra
             this.tsbHReload.Name = "tsbHReload";
             this.tsbHReload.Size = new System.Drawing.Size(36, 36);
             this.tsbHReload.Text = "Reload";
-            this.tsbHReload.Click += new System.EventHandler(this.Button3_Click);
+            this.tsbHReload.Click += new System.EventHandler(this.tsbHReload_Click);
             // 
             // tsbHHome
             // 
@@ -396,7 +396,7 @@ namespace Zalnetra
             this.tsbHHome.Name = "tsbHHome";
             this.tsbHHome.Size = new System.Drawing.Size(36, 36);
             this.tsbHHome.Text = "Home";
-            this.tsbHHome.Click += new System.EventHandler(this.ToolStripButton4_Click);
+            this.tsbHHome.Click += new System.EventHandler(this.tsbHHome_Click);
             // 
             // tssDownload
             // 
@@ -412,7 +412,7 @@ namespace Zalnetra
             this.tsbHDownloader.Size = new System.Drawing.Size(36, 36);
             this.tsbHDownloader.Text = "Downloader App";
             this.tsbHDownloader.Visible = false;
-            this.tsbHDownloader.Click += new System.EventHandler(this.ToolStripSplitButton1_Click);
+            this.tsbHDownloader.Click += new System.EventHandler(this.tsbHDownloader_Click);
             // 
             // grpHVersion
             // 
@@ -527,7 +527,7 @@ namespace Zalnetra
             this.picE1Editor.Size = new System.Drawing.Size(100, 50);
             this.picE1Editor.TabIndex = 0;
             this.picE1Editor.TabStop = false;
-            this.picE1Editor.Click += new System.EventHandler(this.PictureBox1_Click);
+            this.picE1Editor.Click += new System.EventHandler(this.picE1Editor_Click);
             this.picE1Editor.Paint += new System.Windows.Forms.PaintEventHandler(this.PictureBox_Paint);
             // 
             // pnlE1Menu
@@ -569,7 +569,7 @@ namespace Zalnetra
             this.cmdE1IOColor.TabIndex = 3;
             this.cmdE1IOColor.Text = "Change";
             this.cmdE1IOColor.UseVisualStyleBackColor = true;
-            this.cmdE1IOColor.Click += new System.EventHandler(this.Button5_Click);
+            this.cmdE1IOColor.Click += new System.EventHandler(this.cmdE1IOColor_Click);
             // 
             // tlpE1IO
             // 
@@ -604,7 +604,7 @@ namespace Zalnetra
             this.cmbE1IOZoom.Size = new System.Drawing.Size(71, 21);
             this.cmbE1IOZoom.TabIndex = 4;
             this.cmbE1IOZoom.Text = "100%";
-            this.cmbE1IOZoom.SelectedIndexChanged += new System.EventHandler(this.ComboBox1_SelectedIndexChanged);
+            this.cmbE1IOZoom.SelectedIndexChanged += new System.EventHandler(this.cmbE1IOZoom_SelectedIndexChanged);
             // 
             // pnlE1IOColor
             // 
@@ -643,7 +643,7 @@ namespace Zalnetra
             this.cmdE1IOZoomIn.TabIndex = 1;
             this.cmdE1IOZoomIn.Text = "Zoom In";
             this.cmdE1IOZoomIn.UseVisualStyleBackColor = true;
-            this.cmdE1IOZoomIn.Click += new System.EventHandler(this.Button9_Click);
+            this.cmdE1IOZoomIn.Click += new System.EventHandler(this.cmdE1IOZoomIn_Click);
             // 
             // cmdE1IOZoomOut
             // 
@@ -653,7 +653,7 @@ namespace Zalnetra
             this.cmdE1IOZoomOut.TabIndex = 2;
             this.cmdE1IOZoomOut.Text = "Zoom Out";
             this.cmdE1IOZoomOut.UseVisualStyleBackColor = true;
-            this.cmdE1IOZoomOut.Click += new System.EventHandler(this.Button10_Click);
+            this.cmdE1IOZoomOut.Click += new System.EventHandler(this.cmdE1IOZoomOut_Click);
             // 
             // grpE1DevOption
             // 
@@ -691,7 +691,7 @@ namespace Zalnetra
             this.cmbE1DOResolution.Size = new System.Drawing.Size(182, 21);
             this.cmbE1DOResolution.TabIndex = 2;
             this.cmbE1DOResolution.Tag = "";
-            this.cmbE1DOResolution.SelectedIndexChanged += new System.EventHandler(this.ComboBox1_SelectedIndexChanged_2);
+            this.cmbE1DOResolution.SelectedIndexChanged += new System.EventHandler(this.cmbE1DOResolution_SelectedIndexChanged);
             // 
             // cmbE1DODevice
             // 
@@ -701,7 +701,7 @@ namespace Zalnetra
             this.cmbE1DODevice.Name = "cmbE1DODevice";
             this.cmbE1DODevice.Size = new System.Drawing.Size(182, 21);
             this.cmbE1DODevice.TabIndex = 1;
-            this.cmbE1DODevice.SelectedIndexChanged += new System.EventHandler(this.ComboBox1_SelectedIndexChanged_1);
+            this.cmbE1DODevice.SelectedIndexChanged += new System.EventHandler(this.cmbE1DODevice_SelectedIndexChanged);
             // 
             // lblE1DODevice
             // 
@@ -734,7 +734,7 @@ namespace Zalnetra
             this.chkE1MoreOptions.TabIndex = 58;
             this.chkE1MoreOptions.Text = "More Options";
             this.chkE1MoreOptions.UseVisualStyleBackColor = true;
-            this.chkE1MoreOptions.CheckedChanged += new System.EventHandler(this.CheckBox1_CheckedChanged);
+            this.chkE1MoreOptions.CheckedChanged += new System.EventHandler(this.chkE1MoreOptions_CheckedChanged);
             // 
             // grpE1AspectRatio
             // 
@@ -771,7 +771,7 @@ namespace Zalnetra
             this.radE1ARStretch.TabStop = true;
             this.radE1ARStretch.Text = "Stretch to Fit";
             this.radE1ARStretch.UseVisualStyleBackColor = true;
-            this.radE1ARStretch.CheckedChanged += new System.EventHandler(this.RadioButton1_CheckedChanged);
+            this.radE1ARStretch.CheckedChanged += new System.EventHandler(this.radE1ARStretch_CheckedChanged);
             // 
             // radE1ARAspect
             // 
@@ -783,7 +783,7 @@ namespace Zalnetra
             this.radE1ARAspect.TabStop = true;
             this.radE1ARAspect.Text = "Preserve Aspect Ratio";
             this.radE1ARAspect.UseVisualStyleBackColor = true;
-            this.radE1ARAspect.CheckedChanged += new System.EventHandler(this.RadioButton2_CheckedChanged);
+            this.radE1ARAspect.CheckedChanged += new System.EventHandler(this.radE1ARAspect_CheckedChanged);
             // 
             // grpE1OutOption
             // 
@@ -807,7 +807,7 @@ namespace Zalnetra
             this.cmdE1OOFolder.TabIndex = 14;
             this.cmdE1OOFolder.Text = "Browse";
             this.cmdE1OOFolder.UseVisualStyleBackColor = true;
-            this.cmdE1OOFolder.Click += new System.EventHandler(this.Button4_Click);
+            this.cmdE1OOFolder.Click += new System.EventHandler(this.cmdE1OOFolder_Click);
             // 
             // tlpE1OO
             // 
@@ -873,7 +873,7 @@ namespace Zalnetra
             this.cmdE1Save.TabIndex = 10;
             this.cmdE1Save.Text = "Save Wallpaper";
             this.cmdE1Save.UseVisualStyleBackColor = true;
-            this.cmdE1Save.Click += new System.EventHandler(this.Button1_Click_1);
+            this.cmdE1Save.Click += new System.EventHandler(this.cmdE1Save_Click);
             // 
             // cmdE1Preview
             // 
@@ -884,7 +884,7 @@ namespace Zalnetra
             this.cmdE1Preview.TabIndex = 9;
             this.cmdE1Preview.Text = "Preview";
             this.cmdE1Preview.UseVisualStyleBackColor = true;
-            this.cmdE1Preview.Click += new System.EventHandler(this.Button2_Click_1);
+            this.cmdE1Preview.Click += new System.EventHandler(this.cmdE1Preview_Click);
             // 
             // cmdE1Select
             // 
@@ -894,7 +894,7 @@ namespace Zalnetra
             this.cmdE1Select.TabIndex = 6;
             this.cmdE1Select.Text = "Select Image";
             this.cmdE1Select.UseVisualStyleBackColor = true;
-            this.cmdE1Select.Click += new System.EventHandler(this.Button1_Click_2);
+            this.cmdE1Select.Click += new System.EventHandler(this.cmdE1Select_Click);
             // 
             // tabEditorPreview
             // 
@@ -963,7 +963,7 @@ namespace Zalnetra
             this.cmdDFindImages.TabIndex = 10;
             this.cmdDFindImages.Text = "Find Images";
             this.cmdDFindImages.UseVisualStyleBackColor = true;
-            this.cmdDFindImages.Click += new System.EventHandler(this.Button3_Click_1);
+            this.cmdDFindImages.Click += new System.EventHandler(this.cmdDFindImages_Click);
             // 
             // lvDList
             // 
@@ -1029,7 +1029,7 @@ namespace Zalnetra
             this.cmdDRemoveAll.TabIndex = 8;
             this.cmdDRemoveAll.Text = "Remove All";
             this.cmdDRemoveAll.UseVisualStyleBackColor = true;
-            this.cmdDRemoveAll.Click += new System.EventHandler(this.Button5_Click_1);
+            this.cmdDRemoveAll.Click += new System.EventHandler(this.cmdDRemoveAll_Click);
             // 
             // cmdDOpenFolder
             // 
@@ -1040,7 +1040,7 @@ namespace Zalnetra
             this.cmdDOpenFolder.TabIndex = 7;
             this.cmdDOpenFolder.Text = "Open Folder";
             this.cmdDOpenFolder.UseVisualStyleBackColor = true;
-            this.cmdDOpenFolder.Click += new System.EventHandler(this.Button4_Click_1);
+            this.cmdDOpenFolder.Click += new System.EventHandler(this.cmdDOpenFolder_Click);
             // 
             // cmdDCancel
             // 
@@ -1050,7 +1050,7 @@ namespace Zalnetra
             this.cmdDCancel.TabIndex = 6;
             this.cmdDCancel.Text = "Cancel";
             this.cmdDCancel.UseVisualStyleBackColor = true;
-            this.cmdDCancel.Click += new System.EventHandler(this.Button3_Click_2);
+            this.cmdDCancel.Click += new System.EventHandler(this.cmdDCancel_Click);
             // 
             // cmdDRemove
             // 
@@ -1060,7 +1060,7 @@ namespace Zalnetra
             this.cmdDRemove.TabIndex = 5;
             this.cmdDRemove.Text = "Remove";
             this.cmdDRemove.UseVisualStyleBackColor = true;
-            this.cmdDRemove.Click += new System.EventHandler(this.Button2_Click_2);
+            this.cmdDRemove.Click += new System.EventHandler(this.cmdDRemove_Click);
             // 
             // cmdDOpen
             // 
@@ -1070,7 +1070,7 @@ namespace Zalnetra
             this.cmdDOpen.TabIndex = 3;
             this.cmdDOpen.Text = "Open";
             this.cmdDOpen.UseVisualStyleBackColor = true;
-            this.cmdDOpen.Click += new System.EventHandler(this.Button1_Click_3);
+            this.cmdDOpen.Click += new System.EventHandler(this.cmdDOpen_Click);
             // 
             // tabLibrary
             // 
@@ -1115,7 +1115,7 @@ namespace Zalnetra
             this.cmdLPCFolder.TabIndex = 13;
             this.cmdLPCFolder.Text = "Change Folder";
             this.cmdLPCFolder.UseVisualStyleBackColor = true;
-            this.cmdLPCFolder.Click += new System.EventHandler(this.Button8_Click);
+            this.cmdLPCFolder.Click += new System.EventHandler(this.cmdLPCFolder_Click);
             // 
             // lblLPC
             // 
@@ -1156,7 +1156,7 @@ namespace Zalnetra
             this.cmdLDeviceFolder.TabIndex = 9;
             this.cmdLDeviceFolder.Text = "Change Folder";
             this.cmdLDeviceFolder.UseVisualStyleBackColor = true;
-            this.cmdLDeviceFolder.Click += new System.EventHandler(this.Button13_Click);
+            this.cmdLDeviceFolder.Click += new System.EventHandler(this.cmdLDeviceFolder_Click);
             // 
             // grpLEditName
             // 
@@ -1200,7 +1200,7 @@ namespace Zalnetra
             this.cmdLEditName.TabIndex = 1;
             this.cmdLEditName.Text = "Apply";
             this.cmdLEditName.UseVisualStyleBackColor = true;
-            this.cmdLEditName.Click += new System.EventHandler(this.Button15_Click);
+            this.cmdLEditName.Click += new System.EventHandler(this.cmdLEditName_Click);
             // 
             // txtLEditName
             // 
@@ -1224,7 +1224,7 @@ namespace Zalnetra
             this.lvLPCFiles.TabIndex = 7;
             this.lvLPCFiles.UseCompatibleStateImageBehavior = false;
             this.lvLPCFiles.View = System.Windows.Forms.View.Details;
-            this.lvLPCFiles.SelectedIndexChanged += new System.EventHandler(this.ListView1_SelectedIndexChanged);
+            this.lvLPCFiles.SelectedIndexChanged += new System.EventHandler(this.lvLPCFiles_SelectedIndexChanged);
             // 
             // colLPCName
             // 
@@ -1250,7 +1250,7 @@ namespace Zalnetra
             this.cmdLPlay.TabIndex = 6;
             this.cmdLPlay.Text = "View File";
             this.cmdLPlay.UseVisualStyleBackColor = true;
-            this.cmdLPlay.Click += new System.EventHandler(this.Button11_Click);
+            this.cmdLPlay.Click += new System.EventHandler(this.cmdLPlay_Click);
             // 
             // cmdLDelete
             // 
@@ -1261,7 +1261,7 @@ namespace Zalnetra
             this.cmdLDelete.TabIndex = 5;
             this.cmdLDelete.Text = "Delete File";
             this.cmdLDelete.UseVisualStyleBackColor = true;
-            this.cmdLDelete.Click += new System.EventHandler(this.Button12_Click);
+            this.cmdLDelete.Click += new System.EventHandler(this.cmdLDelete_Click);
             // 
             // cmdLMoveToPC
             // 
@@ -1272,7 +1272,7 @@ namespace Zalnetra
             this.cmdLMoveToPC.TabIndex = 4;
             this.cmdLMoveToPC.Text = "Move to PC";
             this.cmdLMoveToPC.UseVisualStyleBackColor = true;
-            this.cmdLMoveToPC.Click += new System.EventHandler(this.Button14_Click);
+            this.cmdLMoveToPC.Click += new System.EventHandler(this.cmdLMoveToPC_Click);
             // 
             // cmdLMoveToDevice
             // 
@@ -1283,7 +1283,7 @@ namespace Zalnetra
             this.cmdLMoveToDevice.TabIndex = 3;
             this.cmdLMoveToDevice.Text = "Move to Device";
             this.cmdLMoveToDevice.UseVisualStyleBackColor = true;
-            this.cmdLMoveToDevice.Click += new System.EventHandler(this.Button13_Click_1);
+            this.cmdLMoveToDevice.Click += new System.EventHandler(this.cmdLMoveToDevice_Click);
             // 
             // cmdLCopyToPC
             // 
@@ -1294,7 +1294,7 @@ namespace Zalnetra
             this.cmdLCopyToPC.TabIndex = 2;
             this.cmdLCopyToPC.Text = "Copy to PC";
             this.cmdLCopyToPC.UseVisualStyleBackColor = true;
-            this.cmdLCopyToPC.Click += new System.EventHandler(this.Button15_Click_1);
+            this.cmdLCopyToPC.Click += new System.EventHandler(this.cmdLCopyToPC_Click);
             // 
             // cmdLCopyToDevice
             // 
@@ -1305,7 +1305,7 @@ namespace Zalnetra
             this.cmdLCopyToDevice.TabIndex = 1;
             this.cmdLCopyToDevice.Text = "Copy to Device";
             this.cmdLCopyToDevice.UseVisualStyleBackColor = true;
-            this.cmdLCopyToDevice.Click += new System.EventHandler(this.Button16_Click);
+            this.cmdLCopyToDevice.Click += new System.EventHandler(this.cmdLCopyToDevice_Click);
             // 
             // lvLDeviceFiles
             // 
@@ -1321,7 +1321,7 @@ namespace Zalnetra
             this.lvLDeviceFiles.TabIndex = 0;
             this.lvLDeviceFiles.UseCompatibleStateImageBehavior = false;
             this.lvLDeviceFiles.View = System.Windows.Forms.View.Details;
-            this.lvLDeviceFiles.SelectedIndexChanged += new System.EventHandler(this.ListView2_SelectedIndexChanged);
+            this.lvLDeviceFiles.SelectedIndexChanged += new System.EventHandler(this.lvLDeviceFiles_SelectedIndexChanged);
             // 
             // colLDeviceName
             // 
@@ -1381,7 +1381,7 @@ namespace Zalnetra
             this.cmdSSaveSettings.TabIndex = 1;
             this.cmdSSaveSettings.Text = "Save Settings";
             this.cmdSSaveSettings.UseVisualStyleBackColor = true;
-            this.cmdSSaveSettings.Click += new System.EventHandler(this.Button3_Click_3);
+            this.cmdSSaveSettings.Click += new System.EventHandler(this.cmdSSaveSettings_Click);
             // 
             // grpSDefault
             // 
@@ -1404,7 +1404,7 @@ namespace Zalnetra
             this.cmdSDownloadDir.TabIndex = 3;
             this.cmdSDownloadDir.Text = "Browse";
             this.cmdSDownloadDir.UseVisualStyleBackColor = true;
-            this.cmdSDownloadDir.Click += new System.EventHandler(this.Button8_Click_2);
+            this.cmdSDownloadDir.Click += new System.EventHandler(this.cmdSDownloadDir_Click);
             // 
             // cmdSDeviceDir
             // 
@@ -1414,7 +1414,7 @@ namespace Zalnetra
             this.cmdSDeviceDir.TabIndex = 2;
             this.cmdSDeviceDir.Text = "Browse";
             this.cmdSDeviceDir.UseVisualStyleBackColor = true;
-            this.cmdSDeviceDir.Click += new System.EventHandler(this.Button8_Click_1);
+            this.cmdSDeviceDir.Click += new System.EventHandler(this.cmdSDeviceDir_Click);
             // 
             // cmdSOutputDir
             // 
@@ -1424,7 +1424,7 @@ namespace Zalnetra
             this.cmdSOutputDir.TabIndex = 1;
             this.cmdSOutputDir.Text = "Browse";
             this.cmdSOutputDir.UseVisualStyleBackColor = true;
-            this.cmdSOutputDir.Click += new System.EventHandler(this.Button6_Click);
+            this.cmdSOutputDir.Click += new System.EventHandler(this.cmdSOutputDir_Click);
             // 
             // tlpSDefault
             // 
@@ -1650,7 +1650,7 @@ namespace Zalnetra
             this.tsbHome.Name = "tsbHome";
             this.tsbHome.Size = new System.Drawing.Size(54, 22);
             this.tsbHome.Text = "Home";
-            this.tsbHome.Click += new System.EventHandler(this.ToolStripButton8_Click);
+            this.tsbHome.Click += new System.EventHandler(this.tsbHome_Click);
             // 
             // tsbEditor
             // 
@@ -1659,7 +1659,7 @@ namespace Zalnetra
             this.tsbEditor.Name = "tsbEditor";
             this.tsbEditor.Size = new System.Drawing.Size(75, 22);
             this.tsbEditor.Text = "Wallpaper";
-            this.tsbEditor.Click += new System.EventHandler(this.ToolStripButton2_Click);
+            this.tsbEditor.Click += new System.EventHandler(this.tsbEditor_Click);
             // 
             // tsbDownloads
             // 
@@ -1668,7 +1668,7 @@ namespace Zalnetra
             this.tsbDownloads.Name = "tsbDownloads";
             this.tsbDownloads.Size = new System.Drawing.Size(79, 22);
             this.tsbDownloads.Text = "Downloads";
-            this.tsbDownloads.Click += new System.EventHandler(this.ToolStripButton3_Click);
+            this.tsbDownloads.Click += new System.EventHandler(this.tsbDownloads_Click);
             // 
             // tsbLibrary
             // 
@@ -1677,7 +1677,7 @@ namespace Zalnetra
             this.tsbLibrary.Name = "tsbLibrary";
             this.tsbLibrary.Size = new System.Drawing.Size(60, 22);
             this.tsbLibrary.Text = "Library";
-            this.tsbLibrary.Click += new System.EventHandler(this.ToolStripButton4_Click_1);
+            this.tsbLibrary.Click += new System.EventHandler(this.tsbLibrary_Click);
             // 
             // tsbSettings
             // 
@@ -1686,7 +1686,7 @@ namespace Zalnetra
             this.tsbSettings.Name = "tsbSettings";
             this.tsbSettings.Size = new System.Drawing.Size(66, 22);
             this.tsbSettings.Text = "Settings";
-            this.tsbSettings.Click += new System.EventHandler(this.ToolStripButton5_Click);
+            this.tsbSettings.Click += new System.EventHandler(this.tsbSettings_Click);
             // 
             // tsbHelp
             // 
@@ -1695,7 +1695,7 @@ namespace Zalnetra
             this.tsbHelp.Name = "tsbHelp";
             this.tsbHelp.Size = new System.Drawing.Size(48, 22);
             this.tsbHelp.Text = "Help";
-            this.tsbHelp.Click += new System.EventHandler(this.ToolStripButton7_Click);
+            this.tsbHelp.Click += new System.EventHandler(this.tsbHelp_Click);
             // 
             // tslInterstitial
             // 
@@ -1920,7 +1920,7 @@ namespace Zalnetra
         /// <summary>
         /// Startup argument with its first character removed; empty when no argument is given.
         /// </summary>
-        private string filePass;
+        private string startupDevice;
         /// <summary>
         /// Set once the form has been shown; see DisableWhileOpen.
         /// </summary>
@@ -1941,20 +1941,20 @@ namespace Zalnetra
 
                 BindWebEvents();
 
-                this.filePass = "";
+                this.startupDevice = "";
 
                 if (args.Length == 0)
                 {
-                    this.filePass = "";
+                    this.startupDevice = "";
                 }
                 else
                 {
-                    this.filePass = args[0].Substring(1, args[0].Length - 1);
+                    this.startupDevice = args[0].Substring(1, args[0].Length - 1);
                 }
 
                 // Initialize the main variable with class
                 shell = new Zalnetra.Core.ShellController(this);
-                shell.Start(this.filePass);
+                shell.Start(this.startupDevice);
                 this.InitBrowser();
             }
             catch (System.IO.FileNotFoundException error1)
@@ -1989,7 +1989,7 @@ namespace Zalnetra
 
             webHome.Visible = false;
 
-            this.LoadStartup(this.filePass);
+            this.LoadStartup(this.startupDevice);
         }
 
         /// <summary>
@@ -2020,7 +2020,7 @@ namespace Zalnetra
             }
         }
 
-        private void ToolStripButton8_Click(object sender, EventArgs e)
+        private void tsbHome_Click(object sender, EventArgs e)
         {
             tabMain.SelectedTab = tabHome;
             this.UncheckToolBar();
@@ -2028,7 +2028,7 @@ namespace Zalnetra
             tsbHome.Checked = true;
         }
 
-        private void ToolStripButton2_Click(object sender, EventArgs e)
+        private void tsbEditor_Click(object sender, EventArgs e)
         {
             tabMain.SelectedTab = tabEditor;
             this.UncheckToolBar();
@@ -2036,7 +2036,7 @@ namespace Zalnetra
             tsbEditor.Checked = true;
         }
 
-        private void ToolStripButton3_Click(object sender, EventArgs e)
+        private void tsbDownloads_Click(object sender, EventArgs e)
         {
             tabMain.SelectedTab = tabDownloads;
             this.UncheckToolBar();
@@ -2044,7 +2044,7 @@ namespace Zalnetra
             tsbDownloads.Checked = true;
         }
 
-        private void ToolStripButton4_Click_1(object sender, EventArgs e)
+        private void tsbLibrary_Click(object sender, EventArgs e)
         {
             tabMain.SelectedTab = tabLibrary;
             this.UncheckToolBar();
@@ -2060,7 +2060,7 @@ namespace Zalnetra
             if (txtLDeviceFolder.Text != "") shell.LoadDeviceWallpapers(txtLDeviceFolder.Text);
         }
 
-        private void ToolStripButton5_Click(object sender, EventArgs e)
+        private void tsbSettings_Click(object sender, EventArgs e)
         {
             tabMain.SelectedTab = tabSettings;
             this.UncheckToolBar();
@@ -2068,7 +2068,7 @@ namespace Zalnetra
             tsbSettings.Checked = true;
         }
 
-        private void ToolStripButton7_Click(object sender, EventArgs e)
+        private void tsbHelp_Click(object sender, EventArgs e)
         {
             grpHOnline.Visible = true;
             tabMain.SelectedTab = tabHome;
@@ -2095,7 +2095,7 @@ namespace Zalnetra
             tsbHelp.Checked = false;
         }
 
-        private void LinkLabel1_LinkClicked(object sender,
+        private void llHDonate_LinkClicked(object sender,
             LinkLabelLinkClickedEventArgs e)
         {
             System.Diagnostics.Process.Start(
@@ -2158,26 +2158,26 @@ namespace Zalnetra
         #endregion
 
         #region Framboozle Browser Code
-        private void Button1_Click(object sender, EventArgs e) // back
+        private void tsbHBack_Click(object sender, EventArgs e) // back
         {
             webHome.GoBack();
         }
 
-        private void Button2_Click(object sender, EventArgs e) // forward
+        private void tsbHForward_Click(object sender, EventArgs e) // forward
         {
             webHome.GoForward();
         }
 
-        private void Button3_Click(object sender, EventArgs e) // reload
+        private void tsbHReload_Click(object sender, EventArgs e) // reload
         {
             webHome.Refresh();
         }
 
-        private void ToolStripSplitButton1_Click(object sender, EventArgs e)
+        private void tsbHDownloader_Click(object sender, EventArgs e)
         {
         }
 
-        private void ToolStripButton4_Click(object sender, EventArgs e) // home
+        private void tsbHHome_Click(object sender, EventArgs e) // home
         {
             // Home returns to the help start page while Help is the checked toolbar button, and to
             // the start page otherwise.
@@ -2192,7 +2192,7 @@ namespace Zalnetra
         /// CenterLines. The click position becomes the centre of the area cropped by
         /// E1OutputToJPEG_PAR.
         /// </summary>
-        private void PictureBox1_Click(object sender, EventArgs e)
+        private void picE1Editor_Click(object sender, EventArgs e)
         {
             this.HideLines();
 
@@ -2206,31 +2206,31 @@ namespace Zalnetra
             lblE1BoxLeft.Size = new Size(2, h + 4);
             lblE1BoxRight.Size = new Size(2, h + 4);
 
-            Point MyMousePosition = new Point();
-            MyMousePosition.X = System.Windows.Forms.Cursor.Position.X - (w /
+            Point frameScreenPosition = new Point();
+            frameScreenPosition.X = System.Windows.Forms.Cursor.Position.X - (w /
                 2) - 2;
-            MyMousePosition.Y = System.Windows.Forms.Cursor.Position.Y - (h /
+            frameScreenPosition.Y = System.Windows.Forms.Cursor.Position.Y - (h /
                 2) - 2;
 
-            Point FFP;
-            // FFP is the cursor relative to the tab page, so WTFZ is the tab page origin in screen
-            // coordinates. Subtracting it turns the screen-based frame position into tab page
-            // coordinates.
-            FFP = tabEditorEdit.PointToClient(
+            Point cursorInTab;
+            // cursorInTab is the cursor relative to the tab page, so tabOrigin is the tab page
+            // origin in screen coordinates. Subtracting it turns the screen-based frame position
+            // into tab page coordinates.
+            cursorInTab = tabEditorEdit.PointToClient(
                 System.Windows.Forms.Cursor.Position);
 
-            Point WTFZ = new Point();
-            WTFZ.X = System.Windows.Forms.Cursor.Position.X - FFP.X;
-            WTFZ.Y = System.Windows.Forms.Cursor.Position.Y - FFP.Y;
+            Point tabOrigin = new Point();
+            tabOrigin.X = System.Windows.Forms.Cursor.Position.X - cursorInTab.X;
+            tabOrigin.Y = System.Windows.Forms.Cursor.Position.Y - cursorInTab.Y;
 
-            Point NewLoco = new Point(MyMousePosition.X - WTFZ.X,
-                MyMousePosition.Y - WTFZ.Y);
+            Point frameLocation = new Point(frameScreenPosition.X - tabOrigin.X,
+                frameScreenPosition.Y - tabOrigin.Y);
 
-            lblE1BoxTop.Location = new Point(NewLoco.X + 2, NewLoco.Y);
-            lblE1BoxBottom.Location = new Point(NewLoco.X + 2, NewLoco.Y + 2 +
+            lblE1BoxTop.Location = new Point(frameLocation.X + 2, frameLocation.Y);
+            lblE1BoxBottom.Location = new Point(frameLocation.X + 2, frameLocation.Y + 2 +
                 h);
-            lblE1BoxLeft.Location = NewLoco;
-            lblE1BoxRight.Location = new Point(NewLoco.X + 2 + w, NewLoco.Y);
+            lblE1BoxLeft.Location = frameLocation;
+            lblE1BoxRight.Location = new Point(frameLocation.X + 2 + w, frameLocation.Y);
 
             lblE1BoxTop.Visible = true;
             lblE1BoxBottom.Visible = true;
@@ -2247,7 +2247,7 @@ namespace Zalnetra
             e.Graphics.Flush();
         }
 
-        private void CheckBox1_CheckedChanged(object sender, EventArgs e)
+        private void chkE1MoreOptions_CheckedChanged(object sender, EventArgs e)
         {
             if (chkE1MoreOptions.Checked == true)
             {
@@ -2265,7 +2265,7 @@ namespace Zalnetra
         /// Both radio handlers run on check and on uncheck, and between them keep Image Options
         /// enabled only in aspect mode. Stretch ignores zoom and background colour.
         /// </summary>
-        private void RadioButton1_CheckedChanged(object sender, EventArgs e)
+        private void radE1ARStretch_CheckedChanged(object sender, EventArgs e)
         {
             if (radE1ARStretch.Checked == true)
             {
@@ -2279,7 +2279,7 @@ namespace Zalnetra
             if (picE1Editor.Image != null) this.picE1Editor_ARStretch();
         }
 
-        private void RadioButton2_CheckedChanged(object sender, EventArgs e)
+        private void radE1ARAspect_CheckedChanged(object sender, EventArgs e)
         {
             if (radE1ARAspect.Checked == true)
             {
@@ -2294,7 +2294,7 @@ namespace Zalnetra
                 this.picE1Editor_ARPreserveAspectRatio();
         }
 
-        private void Button1_Click_2(object sender, EventArgs e)
+        private void cmdE1Select_Click(object sender, EventArgs e)
         {
             OpenFileDialog tempOpenFileDialog = new OpenFileDialog();
 
@@ -2332,7 +2332,7 @@ namespace Zalnetra
             }
         }
 
-        private void Button5_Click(object sender, EventArgs e)
+        private void cmdE1IOColor_Click(object sender, EventArgs e)
         {
             ColorDialog tempColorDialog = new ColorDialog();
 
@@ -2345,15 +2345,15 @@ namespace Zalnetra
             }
         }
 
-        private void ComboBox1_SelectedIndexChanged(object sender,
+        private void cmbE1IOZoom_SelectedIndexChanged(object sender,
             EventArgs e)
         {
             // Changing the zoom only resizes the picture box; the bitmap itself is rescaled at
             // save or preview time from the same zoom text.
-            double zoomint =
+            double zoomPercent =
                 Double.Parse(cmbE1IOZoom.Text.Substring(0, cmbE1IOZoom.Text.Length - 1),
                 System.Globalization.CultureInfo.InvariantCulture);
-            double zoomdleft = zoomint / 100;
+            double zoomFactor = zoomPercent / 100;
 
             // The box is hidden while it is resized and moved, so the intermediate size is not
             // drawn.
@@ -2369,8 +2369,8 @@ namespace Zalnetra
 
             picE1Editor.SizeMode = PictureBoxSizeMode.Zoom;
 
-            int newWidth = (int)(tempSize.Width * zoomdleft);
-            int newHeight = (int)(tempSize.Height * zoomdleft);
+            int newWidth = (int)(tempSize.Width * zoomFactor);
+            int newHeight = (int)(tempSize.Height * zoomFactor);
 
             picE1Editor.Size = new Size(newWidth, newHeight);
 
@@ -2382,7 +2382,7 @@ namespace Zalnetra
             this.CenterLines();
         }
 
-        private void Button10_Click(object sender, EventArgs e)
+        private void cmdE1IOZoomOut_Click(object sender, EventArgs e)
         {
             cmdE1IOZoomIn.Enabled = true;
 
@@ -2399,7 +2399,7 @@ namespace Zalnetra
             }
         }
 
-        private void Button9_Click(object sender, EventArgs e)
+        private void cmdE1IOZoomIn_Click(object sender, EventArgs e)
         {
             cmdE1IOZoomOut.Enabled = true;
 
@@ -2414,12 +2414,12 @@ namespace Zalnetra
             }
         }
 
-        private void Button4_Click(object sender, EventArgs e)
+        private void cmdE1OOFolder_Click(object sender, EventArgs e)
         {
             txtE1OOFolder.Text = this.GetSelectedDir(txtE1OOFolder.Text);
         }
 
-        private void Button2_Click_1(object sender, EventArgs e)
+        private void cmdE1Preview_Click(object sender, EventArgs e)
         {
             if (picE1Editor.Image == null)
             {
@@ -2462,12 +2462,10 @@ namespace Zalnetra
 
             Point locpos = new Point();
 
-            Size conszone = pnlE2Canvas.Size;
             // Centres the preview in its panel, clamped to 0 like CenterPictureBox, so a preview
             // larger than the panel scrolls from the top-left.
-            locpos.X = conszone.Width / 2 - picE2Preview.Size.Width / 2;
-            Size conszone2 = pnlE2Canvas.Size;
-            locpos.Y = conszone2.Height / 2 - picE2Preview.Size.Height / 2;
+            locpos.X = pnlE2Canvas.Size.Width / 2 - picE2Preview.Size.Width / 2;
+            locpos.Y = pnlE2Canvas.Size.Height / 2 - picE2Preview.Size.Height / 2;
 
             if (locpos.X < 0) locpos.X = 0;
             if (locpos.Y < 0) locpos.Y = 0;
@@ -2481,12 +2479,12 @@ namespace Zalnetra
             tabEditorMain.SelectedTab = tabEditorPreview;
         }
 
-        private void ComboBox1_SelectedIndexChanged_1(object sender,
+        private void cmbE1DODevice_SelectedIndexChanged(object sender,
             EventArgs e)
         {
-            // Requires GetSupportedResolutions to return at least one entry, because setting index 0 on an empty
-            // list throws ArgumentOutOfRangeException. Setting index 0 also runs the resolution
-            // handler, so the picture can be redrawn twice.
+            // Requires GetSupportedResolutions to return at least one entry, because setting index
+            // 0 on an empty list throws ArgumentOutOfRangeException. Setting index 0 also runs the
+            // resolution handler, so the picture can be redrawn twice.
             string[] resolutions = shell.GetSupportedResolutions(cmbE1DODevice.Text);
 
             cmbE1DOResolution.Items.Clear();
@@ -2509,7 +2507,7 @@ namespace Zalnetra
             }
         }
 
-        private void ComboBox1_SelectedIndexChanged_2(object sender,
+        private void cmbE1DOResolution_SelectedIndexChanged(object sender,
             EventArgs e)
         {
             // "Native" resolutions skip the redraw here. The device handler above still redraws
@@ -2529,7 +2527,7 @@ namespace Zalnetra
             }
         }
 
-        private void Button1_Click_1(object sender, EventArgs e)
+        private void cmdE1Save_Click(object sender, EventArgs e)
         {
             if (picE1Editor.Image == null)
             {
@@ -2562,7 +2560,7 @@ namespace Zalnetra
         #endregion
 
         #region Downloads Code
-        private void Button1_Click_3(object sender, EventArgs e) // open
+        private void cmdDOpen_Click(object sender, EventArgs e) // open
         {
             if (lvDList.Items.Count == 0) return;
 
@@ -2594,7 +2592,7 @@ namespace Zalnetra
             }
         }
 
-        private void Button2_Click_2(object sender, EventArgs e) // remove
+        private void cmdDRemove_Click(object sender, EventArgs e) // remove
         {
             if (lvDList.Items.Count == 0) return;
 
@@ -2637,7 +2635,7 @@ namespace Zalnetra
             }
         }
 
-        private void Button3_Click_2(object sender, EventArgs e) // cancel
+        private void cmdDCancel_Click(object sender, EventArgs e) // cancel
         {
             if (lvDList.Items.Count == 0) return;
 
@@ -2660,7 +2658,7 @@ namespace Zalnetra
             }
         }
 
-        private void Button4_Click_1(object sender, EventArgs e) // open folder
+        private void cmdDOpenFolder_Click(object sender, EventArgs e) // open folder
         {
             try
             {
@@ -2671,7 +2669,7 @@ namespace Zalnetra
             catch (Exception ex) { }
         }
 
-        private void Button5_Click_1(object sender, EventArgs e) // remove all
+        private void cmdDRemoveAll_Click(object sender, EventArgs e) // remove all
         {
             int numItems = lvDList.Items.Count;
 
@@ -2697,7 +2695,7 @@ namespace Zalnetra
             lvDList.Invalidate();
         }
 
-        private void Button3_Click_1(object sender, EventArgs e)
+        private void cmdDFindImages_Click(object sender, EventArgs e)
         {
         }
         #endregion
@@ -2738,7 +2736,7 @@ namespace Zalnetra
         #endregion
 
         #region Library Code v2
-        private void Button8_Click(object sender, EventArgs e)
+        private void cmdLPCFolder_Click(object sender, EventArgs e)
         {
             txtLPCFolder.Text = this.GetSelectedDir(txtLPCFolder.Text);
 
@@ -2748,7 +2746,7 @@ namespace Zalnetra
             }
         }
 
-        private void Button13_Click(object sender, EventArgs e)
+        private void cmdLDeviceFolder_Click(object sender, EventArgs e)
         {
             txtLDeviceFolder.Text =
                 this.GetSelectedDir(txtLDeviceFolder.Text);
@@ -2759,7 +2757,7 @@ namespace Zalnetra
             }
         }
 
-        private void ListView1_SelectedIndexChanged(object sender, EventArgs e)
+        private void lvLPCFiles_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (lvLPCFiles.SelectedItems.Count != 1) return;
 
@@ -2768,7 +2766,7 @@ namespace Zalnetra
             lblLEditNameIndex.Text = lvLPCFiles.SelectedItems[0].Index.ToString();
         }
 
-        private void ListView2_SelectedIndexChanged(object sender, EventArgs e)
+        private void lvLDeviceFiles_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (lvLDeviceFiles.SelectedItems.Count != 1) return;
 
@@ -2777,7 +2775,7 @@ namespace Zalnetra
             lblLEditNameIndex.Text = lvLDeviceFiles.SelectedItems[0].Index.ToString();
         }
 
-        private void Button15_Click(object sender, EventArgs e)
+        private void cmdLEditName_Click(object sender, EventArgs e)
         {
             // "DeviceN" and "IndexN" are the placeholders from ResetEditName and mean nothing is
             // selected. "PC" or "Device" decides which folder the rename applies to.
@@ -2800,7 +2798,7 @@ namespace Zalnetra
             }
         }
 
-        private void Button11_Click(object sender, EventArgs e)
+        private void cmdLPlay_Click(object sender, EventArgs e)
         {
             bool fileSelectPC = false;
             bool fileSelectDevice = false;
@@ -2845,7 +2843,7 @@ namespace Zalnetra
             }
         }
 
-        private void Button12_Click(object sender, EventArgs e)
+        private void cmdLDelete_Click(object sender, EventArgs e)
         {
             bool fileSelectPC = true;
             bool fileSelectDevice = true;
@@ -2896,7 +2894,7 @@ namespace Zalnetra
             this.ResetEditName();
         }
 
-        private void Button14_Click(object sender, EventArgs e)
+        private void cmdLMoveToPC_Click(object sender, EventArgs e)
         {
             if (txtLDeviceFolder.Text == "") return;
             if (lvLDeviceFiles.SelectedItems.Count == 0) return;
@@ -2913,7 +2911,7 @@ namespace Zalnetra
             this.ResetEditName();
         }
 
-        private void Button15_Click_1(object sender, EventArgs e)
+        private void cmdLCopyToPC_Click(object sender, EventArgs e)
         {
             if (txtLDeviceFolder.Text == "") return;
             if (lvLDeviceFiles.SelectedItems.Count == 0) return;
@@ -2928,7 +2926,7 @@ namespace Zalnetra
                 indices);
         }
 
-        private void Button13_Click_1(object sender, EventArgs e)
+        private void cmdLMoveToDevice_Click(object sender, EventArgs e)
         {
             if (txtLDeviceFolder.Text == "") return;
             if (lvLPCFiles.SelectedItems.Count == 0) return;
@@ -2945,7 +2943,7 @@ namespace Zalnetra
             this.ResetEditName();
         }
 
-        private void Button16_Click(object sender, EventArgs e)
+        private void cmdLCopyToDevice_Click(object sender, EventArgs e)
         {
             if (txtLDeviceFolder.Text == "") return;
             if (lvLPCFiles.SelectedItems.Count == 0) return;
@@ -2962,12 +2960,12 @@ namespace Zalnetra
         #endregion
 
         #region Settings Code
-        private void Button6_Click(object sender, EventArgs e) // Output Folder
+        private void cmdSOutputDir_Click(object sender, EventArgs e) // Output Folder
         {
             txtSOutputDir.Text = this.GetSelectedDir(txtSOutputDir.Text);
         }
 
-        private void Button8_Click_1(object sender, EventArgs e) // Device Folder
+        private void cmdSDeviceDir_Click(object sender, EventArgs e) // Device Folder
         {
             txtSDeviceDir.Text = this.GetSelectedDir(txtSDeviceDir.Text);
 
@@ -2978,12 +2976,12 @@ namespace Zalnetra
             }
         }
 
-        private void Button8_Click_2(object sender, EventArgs e) // Download Folder
+        private void cmdSDownloadDir_Click(object sender, EventArgs e) // Download Folder
         {
             txtSDownloadDir.Text = this.GetSelectedDir(txtSDownloadDir.Text);
         }
 
-        private void Button3_Click_3(object sender, EventArgs e) // Save Settings
+        private void cmdSSaveSettings_Click(object sender, EventArgs e) // Save Settings
         {
             shell.SaveConfiguration(
                 cmbSDevice.Text,
@@ -3051,25 +3049,25 @@ namespace Zalnetra
                 // That pass only restores the toolbar, because no Close title matches.
                 if (webInterstitial.DocumentTitle == "Close:MakeWallpaper")
                 {
-                    this.ToolStripButton2_Click(sender, e);
+                    this.tsbEditor_Click(sender, e);
 
                     webInterstitial.Navigate("about:blank");
                 }
                 if (webInterstitial.DocumentTitle == "Close:OpenLibrary")
                 {
-                    this.ToolStripButton4_Click_1(sender, e);
+                    this.tsbLibrary_Click(sender, e);
 
                     webInterstitial.Navigate("about:blank");
                 }
                 if (webInterstitial.DocumentTitle == "Close:DownloadProgress")
                 {
-                    this.ToolStripButton3_Click(sender, e);
+                    this.tsbDownloads_Click(sender, e);
 
                     webInterstitial.Navigate("about:blank");
                 }
                 if (webInterstitial.DocumentTitle == "Close:DownloadMore")
                 {
-                    this.ToolStripButton8_Click(sender, e);
+                    this.tsbHome_Click(sender, e);
 
                     webInterstitial.Navigate("about:blank");
                 }
@@ -3220,8 +3218,7 @@ namespace Zalnetra
         {
             Point locpos = new Point();
 
-            Size conszone = pnlE1Canvas.Size;
-            locpos.X = conszone.Width / 2 - picE1Editor.Size.Width / 2;
+            locpos.X = pnlE1Canvas.Size.Width / 2 - picE1Editor.Size.Width / 2;
             locpos.Y = pnlE1Canvas.Size.Height / 2 - picE1Editor.Size.Height / 2;
 
             if (locpos.X < 0) locpos.X = 0;
@@ -3275,8 +3272,7 @@ namespace Zalnetra
 
             Point locpos = new Point();
 
-            Size conszone = pnlE1Canvas.Size;
-            locpos.X = conszone.Width / 2 - tempWidth / 2;
+            locpos.X = pnlE1Canvas.Size.Width / 2 - tempWidth / 2;
             locpos.Y = pnlE1Canvas.Size.Height / 2 - tempHeight / 2;
 
             // The frame is moved 2 px up and left to make room for the bar thickness. On a 998x463
@@ -3323,11 +3319,11 @@ namespace Zalnetra
             // Resize IMG
 
             Bitmap resizedImg = new Bitmap(tempWidth, tempHeight);
-            Graphics objBitmap = Graphics.FromImage(resizedImg);
-            objBitmap.InterpolationMode =
+            Graphics resizeGraphics = Graphics.FromImage(resizedImg);
+            resizeGraphics.InterpolationMode =
                 InterpolationMode.HighQualityBicubic;
-            objBitmap.DrawImage(objGraphic, 0, 0, tempWidth, tempHeight);
-            objBitmap.Dispose();
+            resizeGraphics.DrawImage(objGraphic, 0, 0, tempWidth, tempHeight);
+            resizeGraphics.Dispose();
 
             // Change Reference
 
@@ -3357,27 +3353,27 @@ namespace Zalnetra
 
             // Get Zoom Value
 
-            double zoomint =
+            double zoomPercent =
                 Double.Parse(cmbE1IOZoom.Text.Substring(0, cmbE1IOZoom.Text.Length - 1),
                 System.Globalization.CultureInfo.InvariantCulture);
             // The zoom text loses its trailing '%' before parsing: "12.5%" gives 12.5, which
             // becomes a factor of 0.125.
-            double zoomdleft = zoomint / 100;
+            double zoomFactor = zoomPercent / 100;
 
             System.Drawing.Image objGraphic;
             objGraphic = picE1Editor.Image;
 
             // An 800x600 image at 50% becomes 400x300 here. This bitmap is what the crop
             // coordinates refer to.
-            int newWidth = (int)(objGraphic.Width * zoomdleft);
-            int newHeight = (int)(objGraphic.Height * zoomdleft);
+            int newWidth = (int)(objGraphic.Width * zoomFactor);
+            int newHeight = (int)(objGraphic.Height * zoomFactor);
 
             Bitmap resizedImg = new Bitmap(newWidth, newHeight);
-            Graphics objBitmap = Graphics.FromImage(resizedImg);
-            objBitmap.InterpolationMode =
+            Graphics resizeGraphics = Graphics.FromImage(resizedImg);
+            resizeGraphics.InterpolationMode =
                 InterpolationMode.HighQualityBicubic;
-            objBitmap.DrawImage(objGraphic, 0, 0, newWidth, newHeight);
-            objBitmap.Dispose();
+            resizeGraphics.DrawImage(objGraphic, 0, 0, newWidth, newHeight);
+            resizeGraphics.Dispose();
 
             // Crop IMG From Selection Box
 
@@ -3519,7 +3515,7 @@ namespace Zalnetra
         public void UpdateDownloadItem(int itemIndex, 
             string name, string size, string downloaded, string progress, string done, string speed, string eta)
         {
-            string[] eQueueItem = new string[8] {
+            string[] row = new string[8] {
                 itemIndex.ToString(),
                 name,
                 size,
@@ -3529,38 +3525,38 @@ namespace Zalnetra
                 speed,
                 eta };
 
-            this.EditQueueItem_Helper(eQueueItem);
+            this.EditQueueItem_Helper(row);
         }
 
         private delegate void UpdateItemDelegate(object state);
 
-        private void EditQueueItem_Compressor(object state)
+        private void EditQueueItem_Update(object state)
         {
-            string[] state_in = (string[])state;
+            string[] row = (string[])state;
             int itemIndex;
-            itemIndex = Int32.Parse(state_in[0]);
+            itemIndex = Int32.Parse(row[0]);
 
             ListViewItem updateItem1 = lvDList.Items[itemIndex];
 
-            // Fills all seven columns from state_in[1..7]; state_in[0] holds the row index.
+            // Fills all seven columns from row[1..7]; row[0] holds the row index.
             for (int i = 0; i < 7; i++)
             {
-                updateItem1.SubItems[i].Text = state_in[i + 1];
+                updateItem1.SubItems[i].Text = row[i + 1];
             }
 
             lvDList.Invalidate();
         }
 
-        UpdateItemDelegate dlgt;
+        UpdateItemDelegate updateItemDelegate;
 
         private void EditQueueItem_Helper(string[] state)
         {
-            this.dlgt =
-                new UpdateItemDelegate(EditQueueItem_Compressor);
+            this.updateItemDelegate =
+                new UpdateItemDelegate(EditQueueItem_Update);
 
             // Invoke runs the update on the list's UI thread and blocks the caller until it
             // finishes. AddDownloadItem does not marshal, so it must be called on the UI thread.
-            this.lvDList.Invoke(this.dlgt,
+            this.lvDList.Invoke(this.updateItemDelegate,
                 new object[] { state } );
         }
 
@@ -3771,15 +3767,15 @@ namespace Zalnetra
             txtHVersion.Text = Application.ProductVersion.Substring(0, 4);
         }
 
-        public void LoadStartup(string fromArgs)
+        public void LoadStartup(string deviceKey)
         {
             // A name that is not valid falls back to SelectSingleDevice. An empty result opens the device
             // setup form and skips the start page.
-            if (shell.IsKnownKey(fromArgs) == false)
+            if (shell.IsKnownKey(deviceKey) == false)
             {
-                string arg3 = shell.SelectSingleDevice();
+                string singleDevice = shell.SelectSingleDevice();
 
-                if (arg3 == "")
+                if (singleDevice == "")
                 {
                     this.ShowSetup();
 
@@ -3787,13 +3783,13 @@ namespace Zalnetra
                 }
                 else
                 {
-                    fromArgs = arg3;
+                    deviceKey = singleDevice;
                 }
             }
 
-            this.ChangeTitle(shell.GetWallpaperTitle(fromArgs));
+            this.ChangeTitle(shell.GetWallpaperTitle(deviceKey));
 
-            if (shell.TrySetFirstRunDevice(fromArgs) == false)
+            if (shell.TrySetFirstRunDevice(deviceKey) == false)
             {
                 this.NavigateStart();
             }
