@@ -35,23 +35,23 @@ namespace Zalnetra
         private void cmdDevice_Click(object sender, EventArgs e)
         {
             // The combo is a DropDownList, so Text is always one of the listed titles.
-            string arg = this.ZalnetraGUI.GetKeyFromName(cmbDevice.Text);
+            string key = this.ZalnetraGUI.GetKeyFromName(cmbDevice.Text);
 
             // Marked busy before the playlist loads, then the dialog closes.
             this.ZalnetraGUI.SetFormEnabled(true);
-            this.ZalnetraGUI.SelectDeviceByName(arg);
+            this.ZalnetraGUI.SelectDeviceByName(key);
 
             this.Close();
         }
 
-        private void loadDeviceNames(string[] arg)
+        private void loadDeviceNames(string[] keys)
         {
             string name;
-            foreach (string item in arg)
+            foreach (string item in keys)
             {
                 name = this.ZalnetraGUI.GetNameFromKey(item);
 
-                cmbDevice.Items.Add( (object)name );
+                cmbDevice.Items.Add( name );
             }
         }
     }

@@ -21,7 +21,7 @@ namespace Zalnetra.Core
         private AppSettings settingStore;
         private Hashtable deviceList;
 
-        private WallpaperList download;
+        private DownloadList downloads;
         private WallpaperLibrary archives;
         private WallpaperLibrary localArchives;
 
@@ -34,7 +34,7 @@ namespace Zalnetra.Core
         public WallpaperController(ShellController zalnetraGUI)
         {
             this.WallpaperGUI = zalnetraGUI;
-            download = new WallpaperList();
+            downloads = new DownloadList();
 
             selectedDevice = "";
         }
@@ -48,10 +48,10 @@ namespace Zalnetra.Core
             this.selectedDevice = selectedDevice;
 
             loadDevicePanel();
-            frame();
+            loadDeviceAndSettings();
         }
 
-        private void frame()
+        private void loadDeviceAndSettings()
         {
             loadDevice();
             loadSettingStore();
@@ -241,32 +241,32 @@ namespace Zalnetra.Core
         {
             // The download folder is read at call time, so changing it affects only later
             // downloads.
-            DownloadInfo downloadThread
-                = download.Add(url, settingStore.getMaker().getDefaults().getDownloadFolder(), filename);
+            DownloadInfo downloadInfo
+                = downloads.Add(url, settingStore.getMaker().getDefaults().getDownloadFolder(), filename);
 
-            this.WallpaperGUI.ShowDownload(downloadThread);
-            new Zalnetra.Download.Web.WebDownloadTask(this, downloadThread);
+            this.WallpaperGUI.ShowDownload(downloadInfo);
+            new Zalnetra.Download.Web.WebDownloadTask(this, downloadInfo);
         }
 
-        public void AddDownloadToView(DownloadInfo downloadthread)
+        public void AddDownloadToView(DownloadInfo downloadInfo)
         {
-            int tID = download.IndexOf(downloadthread);
+            int index = downloads.IndexOf(downloadInfo);
 
-            this.WallpaperGUI.UpdateDownload(tID, downloadthread);
+            this.WallpaperGUI.UpdateDownload(index, downloadInfo);
         }
 
-        public void CancelDownload(int tID)
+        public void CancelDownload(int index)
         {
-            DownloadInfo downloadThread = download.GetAt(tID);
+            DownloadInfo downloadInfo = downloads.GetAt(index);
 
             // Only the status changes. The entry stays in the list until RemoveDownload, so other
             // indices keep their meaning.
-            downloadThread.SetStatus("Cancelled");
+            downloadInfo.SetStatus("Cancelled");
         }
 
-        public void RemoveDownload(int tID)
+        public void RemoveDownload(int index)
         {
-            download.RemoveAt(tID);
+            downloads.RemoveAt(index);
         }
 
         public void LoadPrimaryWallpapers(string directoryInput)
@@ -288,10 +288,10 @@ namespace Zalnetra.Core
                 // a view index to GetAt.
                 if (IsJpeg(file))
                 {
-                    string[] c = FileSystemHelper.SplitFileName(file);
+                    string[] sizeAndDate = FileSystemHelper.SplitFileName(file);
 
                     // create a new archive
-                    WallpaperItem myArchive = archives.Add(file, c[0], c[1]);
+                    WallpaperItem myArchive = archives.Add(file, sizeAndDate[0], sizeAndDate[1]);
 
                     this.WallpaperGUI.AddPcFile(myArchive);
                 }
@@ -313,10 +313,10 @@ namespace Zalnetra.Core
             {
                 if( IsJpeg( file ) )
                 {
-                    string[] c = FileSystemHelper.SplitFileName(file);
+                    string[] sizeAndDate = FileSystemHelper.SplitFileName(file);
 
                     // create a new archive
-                    WallpaperItem myArchive = localArchives.Add(file, c[0], c[1]);
+                    WallpaperItem myArchive = localArchives.Add(file, sizeAndDate[0], sizeAndDate[1]);
 
                     this.WallpaperGUI.AddDeviceFile(myArchive);
                 }
@@ -350,7 +350,7 @@ namespace Zalnetra.Core
             return myArchive.GetFilePath();
         }
 
-        public void RenameWallpaper(bool local, string directoryInput, int index, string nick)
+        public void RenameWallpaper(bool local, string directoryInput, int index, string newName)
         {
             ArrayList source = new ArrayList();
             ArrayList dest = new ArrayList();
@@ -362,15 +362,15 @@ namespace Zalnetra.Core
             else
                 file = archives.GetAt(index);
 
-            // The extension is kept. Nick "beach" on C:\W\a.jpg gives C:\W\beach.jpg.
+            // The extension is kept. Name "beach" on C:\W\a.jpg gives C:\W\beach.jpg.
             string _outputLocation = FileSystemHelper.GetDirectoryName( file.GetFilePath() );
 
             FileSystemHelper.ReleaseFile(file.GetFilePath());
 
-            string syntax = FileSystemHelper.GetExtension(file.GetFilePath());
+            string extension = FileSystemHelper.GetExtension(file.GetFilePath());
 
             source.Add(file.GetFilePath());
-            dest.Add(_outputLocation + "\\" + nick + syntax);
+            dest.Add(_outputLocation + "\\" + newName + extension);
 
             string[] aSource = new string[source.Count];
             source.CopyTo(aSource, 0);
@@ -389,7 +389,7 @@ namespace Zalnetra.Core
 
         public void RemoveWallpapers(bool local, string directoryInput, int[] files)
         {
-            ArrayList str = new ArrayList();
+            ArrayList paths = new ArrayList();
 
             // All paths are resolved before DeleteFiles, since the reload afterwards replaces the
             // library these indices point into.
@@ -402,11 +402,11 @@ namespace Zalnetra.Core
                 else
                     file = archives.GetAt(files[a]);
 
-                str.Add(file.GetFilePath());
+                paths.Add(file.GetFilePath());
             }
 
-            string[] delFiles = new string[str.Count];
-            str.CopyTo(delFiles, 0);
+            string[] delFiles = new string[paths.Count];
+            paths.CopyTo(delFiles, 0);
 
             this.WallpaperGUI.DeleteFiles(delFiles);
 
@@ -421,7 +421,7 @@ namespace Zalnetra.Core
         /// C:\Lib\a.jpg to E:\Dev\a.jpg. With remove set they go through MoveFiles, otherwise
         /// through CopyFiles. Nothing happens if _outputLocation is missing.
         /// </summary>
-        public void ExportPrimaryWallpapers(bool remove, string directoryInput, string _outputLocation, int[] foundLocation)
+        public void ExportPrimaryWallpapers(bool remove, string directoryInput, string _outputLocation, int[] indices)
         {
             ArrayList dest = new ArrayList();
 
@@ -437,9 +437,9 @@ namespace Zalnetra.Core
 
             WallpaperItem file;
             string name;
-            for (int a = 0; a < foundLocation.Length; a++)
+            for (int a = 0; a < indices.Length; a++)
             {
-                file = archives.GetAt(foundLocation[a]);
+                file = archives.GetAt(indices[a]);
 
                 source.Add(file.GetFilePath());
 
@@ -471,7 +471,7 @@ namespace Zalnetra.Core
         /// Mirror of ExportPrimaryWallpapers for the secondary library. Here it is the source
         /// folder whose existence is checked.
         /// </summary>
-        public void ExportSecondaryWallpapers(bool remove, string sourceLocation, string _outputLocation, int[] foundLocation)
+        public void ExportSecondaryWallpapers(bool remove, string sourceLocation, string _outputLocation, int[] indices)
         {
             ArrayList dest = new ArrayList();
 
@@ -487,9 +487,9 @@ namespace Zalnetra.Core
 
             WallpaperItem file;
             string name;
-            for (int a = 0; a < foundLocation.Length; a++)
+            for (int a = 0; a < indices.Length; a++)
             {
-                file = localArchives.GetAt(foundLocation[a]);
+                file = localArchives.GetAt(indices[a]);
 
                 source.Add(file.GetFilePath());
 

@@ -5,19 +5,19 @@ namespace Zalnetra.Settings
     /// </summary>
     public class DeviceEntry
     {
-        private string arg;
+        private string id;
         private string name;
 
         // default constructor
         public DeviceEntry() {}
 
-        public DeviceEntry(string arg, string name) {
-            this.arg = arg;
+        public DeviceEntry(string id, string name) {
+            this.id = id;
             this.name = name;
         }
 
         public string GetId(){
-            return arg;
+            return id;
         }
 
         public string GetName(){

@@ -13,10 +13,10 @@ namespace Zalnetra.Download
     /// Ordered list of DownloadInfo items. Positions shift down after RemoveAt, so an index from
     /// IndexOf holds only until the next removal.
     /// </summary>
-    class WallpaperList
+    class DownloadList
     {
         ArrayList items;
-        public WallpaperList()
+        public DownloadList()
         {
             items = new ArrayList();
         }
@@ -54,9 +54,9 @@ namespace Zalnetra.Download
             }
             return -1;
         }
-        public DownloadInfo Add(String first, String second, String third)
+        public DownloadInfo Add(String url, String downloadFolder, String fileName)
         {
-            DownloadInfo item = new DownloadInfo(first, second, third);
+            DownloadInfo item = new DownloadInfo(url, downloadFolder, fileName);
             items.Add(item);
             return item;
         }
