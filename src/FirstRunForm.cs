@@ -188,15 +188,9 @@ namespace Zalnetra {
                 string url;
                 url = this.webHome.Url.ToString();
                 string[] urlParts;
-                            string urlText = url;
-                            char[] querySeparator = new char[1];
-                            querySeparator[0] = '?';
-                            urlParts = urlText.Split(querySeparator);
+                urlParts = url.Split('?');
                 string[] queryParts;
-                            string query = urlParts[1];
-                            char[] valueSeparator = new char[1];
-                            valueSeparator[0] = '=';
-                            queryParts = query.Split(valueSeparator);
+                queryParts = urlParts[1].Split('=');
                 if ((queryParts[0] == "firmware")) {
                     // Setting the text on this DropDownList can change the selection and raise
                     // cmbPSPFw_SelectedIndexChanged.
@@ -234,15 +228,9 @@ namespace Zalnetra {
                 string url;
                 url = this.webHome.Url.ToString();
                 string[] urlParts;
-                            string urlText = url;
-                            char[] querySeparator = new char[1];
-                            querySeparator[0] = '?';
-                            urlParts = urlText.Split(querySeparator);
+                urlParts = url.Split('?');
                 string[] queryParts;
-                            string query = urlParts[1];
-                            char[] valueSeparator = new char[1];
-                            valueSeparator[0] = '=';
-                            queryParts = query.Split(valueSeparator);
+                queryParts = urlParts[1].Split('=');
                 // A missing or "none" drive parameter leaves cmbPSPDir as it is, so a path set by
                 // an earlier FindPsp is kept. For example, "drive=F" gives "F:\VIDEO".
                 string drive;
@@ -563,18 +551,10 @@ namespace Zalnetra {
         /// The URL must contain a '?'.
         /// </summary>
         private String GetModelFromUrl(String name, String url) {
-            System.String urlText;
-            urlText = url;
             string[] urlParts;
-                string text = urlText;
-                char[] querySeparator = new char[1];
-                querySeparator[0] = '?';
-                urlParts = text.Split(querySeparator);
+            urlParts = url.Split('?');
             string[] queryParts;
-                string query = urlParts[1];
-                char[] valueSeparator = new char[1];
-                valueSeparator[0] = '=';
-                queryParts = query.Split(valueSeparator);
+            queryParts = urlParts[1].Split('=');
             if ((queryParts[0] == "model")) {
                 name = Core.DeviceCatalog.GetNameFromLowerKey(queryParts[1]);
             }
@@ -638,15 +618,10 @@ namespace Zalnetra {
         /// </summary>
         private bool FindPsp() {
             String saveDataDir;
-            saveDataDir = String.Format("");
             String gameDir;
-            gameDir = String.Format("");
             String movieDir;
-            movieDir = String.Format("");
             String altMovieDir;
-            altMovieDir = String.Format("");
             String videoDir;
-            videoDir = String.Format("");
             // Character codes 65 to 90 are 'A' to 'Z', so every drive letter is probed, including
             // A and B.
             for (int letter = 65; (letter <= 90); letter = (letter + 1)) {

@@ -306,10 +306,10 @@ namespace Zalnetra.Core
                 tvWidths = new int[] { 640, 852, 1280, 1920 };
                 // These strings are repeated in GetVideoHeight and GetSupportedResolutions and
                 // must stay identical in all three places.
-                string[] s = new string[] { "SDTV 480i (640x480)", "EDTV 480p (852x480)", "HDTV 720p (1280x720)", "HDTV 1080p (1920x1080)" };
-                for (int i = 0; i < s.Length; i++)
+                string[] tvResolutions = new string[] { "SDTV 480i (640x480)", "EDTV 480p (852x480)", "HDTV 720p (1280x720)", "HDTV 1080p (1920x1080)" };
+                for (int i = 0; i < tvResolutions.Length; i++)
                 {
-                    if (resolution == s[i])
+                    if (resolution == tvResolutions[i])
                     {
                         return tvWidths[i];
                     }
@@ -339,10 +339,10 @@ namespace Zalnetra.Core
             {
 
                 tvHeights = new int[] { 480, 480, 720, 1080 };
-                string[] s = new string[] { "SDTV 480i (640x480)", "EDTV 480p (852x480)", "HDTV 720p (1280x720)", "HDTV 1080p (1920x1080)" };
-                for (int i = 0; i < s.Length; i++)
+                string[] tvResolutions = new string[] { "SDTV 480i (640x480)", "EDTV 480p (852x480)", "HDTV 720p (1280x720)", "HDTV 1080p (1920x1080)" };
+                for (int i = 0; i < tvResolutions.Length; i++)
                 {
-                    if (resolution == s[i])
+                    if (resolution == tvResolutions[i])
                     {
                         return tvHeights[i];
                     }

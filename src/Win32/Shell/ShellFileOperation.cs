@@ -67,18 +67,18 @@ NativeShell.FileOperationInfo operationInfo;
         /// </summary>
         String ConvertPathArrayToString(string[] stringarray)
         {
-            string Paths = "";
+            string paths = "";
             if (stringarray == null)
             {
                 return "";
             }
             for (int i = 0; i < stringarray.Length; i++)
             {
-                Paths += stringarray[i] + '\0';
+                paths += stringarray[i] + '\0';
 
             }
-            Paths += '\0';
-            return Paths;
+            paths += '\0';
+            return paths;
         }
 
         public enum ShellItemKind
