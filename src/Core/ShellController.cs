@@ -501,7 +501,7 @@ namespace Zalnetra.Core
         /// </summary>
         public void AddPcFile(Zalnetra.Library.Wallpaper.WallpaperItem item)
         {
-            mainForm.AddPcFile(item.GetDeviceModel(), item.GetFileSize(), item.GetFileDate());
+            mainForm.AddPcFile(item.GetName(), item.GetFileSize(), item.GetFileDate());
         }
 
         /// <summary>
@@ -517,7 +517,7 @@ namespace Zalnetra.Core
         /// </summary>
         public void AddDeviceFile(Zalnetra.Library.Wallpaper.WallpaperItem item)
         {
-            mainForm.AddDeviceFile(item.GetDeviceModel(), item.GetFileSize(), item.GetFileDate());
+            mainForm.AddDeviceFile(item.GetName(), item.GetFileSize(), item.GetFileDate());
         }
 
         /// <summary>

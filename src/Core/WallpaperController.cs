@@ -288,7 +288,7 @@ namespace Zalnetra.Core
                 // a view index to GetAt.
                 if (IsJpeg(file))
                 {
-                    string[] sizeAndDate = FileSystemHelper.SplitFileName(file);
+                    string[] sizeAndDate = FileSystemHelper.GetSizeAndDate(file);
 
                     // create a new archive
                     WallpaperItem myArchive = archives.Add(file, sizeAndDate[0], sizeAndDate[1]);
@@ -313,7 +313,7 @@ namespace Zalnetra.Core
             {
                 if( IsJpeg( file ) )
                 {
-                    string[] sizeAndDate = FileSystemHelper.SplitFileName(file);
+                    string[] sizeAndDate = FileSystemHelper.GetSizeAndDate(file);
 
                     // create a new archive
                     WallpaperItem myArchive = localArchives.Add(file, sizeAndDate[0], sizeAndDate[1]);

@@ -41,7 +41,7 @@ namespace Zalnetra.ShellProcess
         /// <summary>
         /// Gives { size, date } for the Size and Date columns, for example { "12 KB", "14/12/2026 09:30" }.
         /// </summary>
-        public static string[] SplitFileName(string file)
+        public static string[] GetSizeAndDate(string file)
         {
             FileInfo info = new FileInfo(file);
             long kiloBytes = (info.Length + 1023) / 1024;

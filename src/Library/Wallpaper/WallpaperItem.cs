@@ -6,17 +6,17 @@ namespace Zalnetra.Library.Wallpaper
     public class WallpaperItem 
     {
         private string filePath;
-        private string deviceModel;
+        private string name;
         private string fileSize;
         private string fileDate;
         /// <summary>
-        /// The device model is derived from the path only here. SetFilePath does not recompute it,
-        /// so call SetDeviceModel as well when the path changes. Size and date are stored as given.
+        /// The name is derived from the path only here. SetFilePath does not recompute it,
+        /// so call SetName as well when the path changes. Size and date are stored as given.
         /// </summary>
         public WallpaperItem(string path,string size,string date)
         {
             filePath = path;
-            deviceModel = Zalnetra.ShellProcess.FileSystemHelper.GetFileNameWithoutExtension(path);
+            name = Zalnetra.ShellProcess.FileSystemHelper.GetFileNameWithoutExtension(path);
             fileSize = size;
             fileDate = date;
         }
@@ -24,9 +24,9 @@ namespace Zalnetra.Library.Wallpaper
         {
             return filePath;
         }
-        public string GetDeviceModel()
+        public string GetName()
         {
-            return deviceModel;
+            return name;
         }
         public string GetFileSize()
         {
@@ -42,9 +42,9 @@ namespace Zalnetra.Library.Wallpaper
             filePath = pNew;
         }
 
-        public void SetDeviceModel(String pNew)
+        public void SetName(String pNew)
         {
-            deviceModel = pNew;
+            name = pNew;
         }
 
         public void SetFileSize(String pNew)
