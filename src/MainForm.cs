@@ -3623,7 +3623,6 @@ namespace Zalnetra
         public void ClearPcFiles()
         {
             lvLPCFiles.Items.Clear();
-            lvLPCFiles.Items.Clear();
         }
 
         public void AddPcFile(string tempName, string tempSize, string tempDate)
@@ -3642,7 +3641,6 @@ namespace Zalnetra
 
         public void ClearDeviceFiles()
         {
-            lvLDeviceFiles.Items.Clear();
             lvLDeviceFiles.Items.Clear();
         }
 

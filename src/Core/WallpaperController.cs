@@ -22,8 +22,8 @@ namespace Zalnetra.Core
         private Hashtable deviceList;
 
         private DownloadList downloads;
-        private WallpaperLibrary archives;
-        private WallpaperLibrary localArchives;
+        private WallpaperLibrary primaryArchives;
+        private WallpaperLibrary secondaryArchives;
 
         /// <summary>
         /// Empty means no device is chosen. loadSettingStore then falls back to the first entry in
@@ -275,7 +275,7 @@ namespace Zalnetra.Core
 
             // The library is replaced before the folder check, so a missing folder leaves an empty
             // library and a cleared view.
-            archives = new WallpaperLibrary();
+            primaryArchives = new WallpaperLibrary();
 
             if (!FileSystemHelper.DirectoryExists(directoryInput))
                 return;
@@ -291,7 +291,7 @@ namespace Zalnetra.Core
                     string[] sizeAndDate = FileSystemHelper.GetSizeAndDate(file);
 
                     // create a new archive
-                    WallpaperItem myArchive = archives.Add(file, sizeAndDate[0], sizeAndDate[1]);
+                    WallpaperItem myArchive = primaryArchives.Add(file, sizeAndDate[0], sizeAndDate[1]);
 
                     this.WallpaperGUI.AddPcFile(myArchive);
                 }
@@ -302,7 +302,7 @@ namespace Zalnetra.Core
         {
             this.WallpaperGUI.ClearDeviceFiles();
 
-            localArchives = new WallpaperLibrary();
+            secondaryArchives = new WallpaperLibrary();
 
             if (!FileSystemHelper.DirectoryExists(directoryInput))
                 return;
@@ -316,7 +316,7 @@ namespace Zalnetra.Core
                     string[] sizeAndDate = FileSystemHelper.GetSizeAndDate(file);
 
                     // create a new archive
-                    WallpaperItem myArchive = localArchives.Add(file, sizeAndDate[0], sizeAndDate[1]);
+                    WallpaperItem myArchive = secondaryArchives.Add(file, sizeAndDate[0], sizeAndDate[1]);
 
                     this.WallpaperGUI.AddDeviceFile(myArchive);
                 }
@@ -338,29 +338,29 @@ namespace Zalnetra.Core
         /// index is a position in the library last loaded for that side. Any reload rebuilds that
         /// library.
         /// </summary>
-        public string GetWallpaperName(bool local, int index)
+        public string GetWallpaperName(bool secondary, int index)
         {
             WallpaperItem myArchive;
 
-            if (local)
-                myArchive = localArchives.GetAt(index);
+            if (secondary)
+                myArchive = secondaryArchives.GetAt(index);
             else
-                myArchive = archives.GetAt(index);
+                myArchive = primaryArchives.GetAt(index);
 
             return myArchive.GetFilePath();
         }
 
-        public void RenameWallpaper(bool local, string directoryInput, int index, string newName)
+        public void RenameWallpaper(bool secondary, string directoryInput, int index, string newName)
         {
             ArrayList source = new ArrayList();
             ArrayList dest = new ArrayList();
 
             WallpaperItem file;
 
-            if (local)
-                file = localArchives.GetAt(index);
+            if (secondary)
+                file = secondaryArchives.GetAt(index);
             else
-                file = archives.GetAt(index);
+                file = primaryArchives.GetAt(index);
 
             // The extension is kept. Name "beach" on C:\W\a.jpg gives C:\W\beach.jpg.
             string _outputLocation = FileSystemHelper.GetDirectoryName( file.GetFilePath() );
@@ -381,13 +381,13 @@ namespace Zalnetra.Core
             this.WallpaperGUI.MoveFiles(aSource, aDest);
 
             // Reloaded because positions in the old library no longer match the folder.
-            if (local)
+            if (secondary)
                 LoadSecondaryWallpapers(directoryInput);
             else
                 LoadPrimaryWallpapers(directoryInput);
         }
 
-        public void RemoveWallpapers(bool local, string directoryInput, int[] files)
+        public void RemoveWallpapers(bool secondary, string directoryInput, int[] files)
         {
             ArrayList paths = new ArrayList();
 
@@ -397,10 +397,10 @@ namespace Zalnetra.Core
             {
                 WallpaperItem file;
 
-                if (local)
-                    file = localArchives.GetAt(files[a]);
+                if (secondary)
+                    file = secondaryArchives.GetAt(files[a]);
                 else
-                    file = archives.GetAt(files[a]);
+                    file = primaryArchives.GetAt(files[a]);
 
                 paths.Add(file.GetFilePath());
             }
@@ -410,7 +410,7 @@ namespace Zalnetra.Core
 
             this.WallpaperGUI.DeleteFiles(delFiles);
 
-            if (local)
+            if (secondary)
                 LoadSecondaryWallpapers(directoryInput);
             else
                 LoadPrimaryWallpapers(directoryInput);
@@ -427,8 +427,6 @@ namespace Zalnetra.Core
 
             ArrayList source = new ArrayList();
 
-            string sourceLocation = _outputLocation;
-
             // check output exsist
             bool foundFolder = FileSystemHelper.DirectoryExists(_outputLocation);
 
@@ -439,7 +437,7 @@ namespace Zalnetra.Core
             string name;
             for (int a = 0; a < indices.Length; a++)
             {
-                file = archives.GetAt(indices[a]);
+                file = primaryArchives.GetAt(indices[a]);
 
                 source.Add(file.GetFilePath());
 
@@ -464,7 +462,7 @@ namespace Zalnetra.Core
             if (remove)
                 LoadPrimaryWallpapers(directoryInput);
 
-            LoadSecondaryWallpapers(sourceLocation);
+            LoadSecondaryWallpapers(_outputLocation);
         }
 
         /// <summary>
@@ -477,8 +475,6 @@ namespace Zalnetra.Core
 
             ArrayList source = new ArrayList();
 
-            string location = _outputLocation;
-
             // check source exsist
             bool foundFolder = FileSystemHelper.DirectoryExists(sourceLocation);
 
@@ -489,7 +485,7 @@ namespace Zalnetra.Core
             string name;
             for (int a = 0; a < indices.Length; a++)
             {
-                file = localArchives.GetAt(indices[a]);
+                file = secondaryArchives.GetAt(indices[a]);
 
                 source.Add(file.GetFilePath());
 
@@ -514,7 +510,7 @@ namespace Zalnetra.Core
 
             // The primary view is reloaded from _outputLocation, the folder that received the
             // files.
-            LoadPrimaryWallpapers(location);
+            LoadPrimaryWallpapers(_outputLocation);
         }
 
         public AppSettings GetSettingsStore()
