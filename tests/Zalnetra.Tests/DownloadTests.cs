@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Skybound.Gecko;
 using Xunit;
@@ -28,14 +29,16 @@ namespace Zalnetra.Tests
         }
 
         /// <summary>
-        /// Opens a home page titled "Download:" + address, as the web site does.
+        /// Opens a home page titled "Download:" + address, as the web site does, and returns the
+        /// new row.
         /// </summary>
         private ListViewItem Download(string address)
         {
-            server.Page("/get.php", "Download:" + address);
-            Get<GeckoWebBrowser>(form, "webHome").Navigate(server.Address + "/get.php");
-            WaitFor(() => downloads.Items.Count == 1, "the download row");
-            return downloads.Items[0];
+            int rows = downloads.Items.Count;
+            server.Page("/get" + rows + ".php", "Download:" + address);
+            Get<GeckoWebBrowser>(form, "webHome").Navigate(server.Address + "/get" + rows + ".php");
+            WaitFor(() => downloads.Items.Count == rows + 1, "the download row");
+            return downloads.Items[rows];
         }
 
         private void Click(string button)
@@ -59,6 +62,26 @@ namespace Zalnetra.Tests
             row.Selected = true;
             Click("cmdDRemove");
             Assert.Equal(0, downloads.Items.Count);
+        }
+
+        [Fact]
+        public void RemovingAFinishedRowLeavesARunningDownloadToFinish()
+        {
+            server.File("/sunset.jpg", picture);
+            server.File("/slow.jpg", picture, 40);
+            ListViewItem finished = Download(server.Address + "/sunset.jpg");
+            WaitFor(() => finished.SubItems[4].Text == "100%", "the first download to finish");
+            ListViewItem running = Download(server.Address + "/slow.jpg");
+            WaitFor(() => running.SubItems[2].Text != "0 KB", "the first bytes");
+
+            finished.Selected = true;
+            Thread.Sleep(200); // the next update of the running row now waits for the UI thread
+            Click("cmdDRemove");
+
+            WaitFor(() => running.SubItems[3].Text != "Downloading...", "the second download to end");
+            Assert.Equal("Complete", running.SubItems[3].Text);
+            Assert.Equal("100%", running.SubItems[4].Text);
+            Assert.Equal(picture, File.ReadAllBytes(Path.Combine(Home, "Brightleaf Labs", "Downloads", "slow.jpg")));
         }
 
         [Fact]

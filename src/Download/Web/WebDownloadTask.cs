@@ -11,7 +11,8 @@ namespace Zalnetra.Download.Web
     /// <summary>
     /// Fetches one download on a background thread with an HTTP GET and writes it to the file its
     /// DownloadInfo names. Every change to the columns is reported through
-    /// WallpaperController.AddDownloadToView.
+    /// WallpaperController.AddDownloadToView on the thread that started the download, the form's,
+    /// so the row index it looks up is not shifted by a Remove before the row is drawn.
     /// </summary>
     internal class WebDownloadTask
     {
@@ -19,6 +20,7 @@ namespace Zalnetra.Download.Web
 
         private WallpaperController controller;
         private DownloadInfo info;
+        private SynchronizationContext formThread = SynchronizationContext.Current;
 
         /// <summary>
         /// Starts the download at once.
@@ -56,14 +58,14 @@ namespace Zalnetra.Download.Web
                         received += read;
 
                         info.SetTransfer(received, response.ContentLength, clock.Elapsed.TotalSeconds);
-                        controller.AddDownloadToView(info);
+                        formThread.Send(state => controller.AddDownloadToView(info), null);
                     }
                 }
 
                 // A cancel stops the transfer. The row is shown once more either way, since an
                 // update sent before the cancel may have overwritten its status.
                 if (info.GetProgress() != Cancelled) info.SetComplete(received);
-                controller.AddDownloadToView(info);
+                formThread.Send(state => controller.AddDownloadToView(info), null);
             }
             catch (Exception error)
             {
@@ -72,7 +74,7 @@ namespace Zalnetra.Download.Web
                 info.SetStatus(error.Message);
                 try
                 {
-                    controller.AddDownloadToView(info);
+                    formThread.Send(state => controller.AddDownloadToView(info), null);
                 }
                 catch (Exception)
                 {
